@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+
+
+namespace Scm.Common.Master
+{
+    /// <summary>
+    /// Base for CSV-backed master tables keyed by int ID. T needs a constructor taking one string[]
+    /// row.
+    /// </summary>
+    public abstract class ScmMaster<T> where T : IScmMasterData
+    {
+        protected Dictionary<int, T> ad;
+
+        public abstract string Filename { get; }
+
+        protected abstract Dictionary<int, T> createMasterData();
+
+        public virtual bool ReadMasterData(string filePath)
+        {
+            // Replaces the dictionary before parsing, so a failed read still leaves the table
+            // empty.
+            ad = createMasterData();
+            ad.Clear();
+
+            Dictionary<int, string[]> dic;
+            if (Utility.ConvertCSVToDictionary(filePath, out dic))
+            {
+                foreach (string[] mst in dic.Values)
+                {
+                    // Creates each row through reflection; a missing string[] constructor fails
+                    // here at runtime.
+                    T data = (T)Activator.CreateInstance(typeof(T), new object[] { mst });
+                    try
+                    {
+                        ad.Add(data.ID, data);
+                    }
+                    catch (ArgumentException e)
+                    {
+                        // A duplicate ID stops the whole load. Rows added before it stay in the
+                        // new dictionary.
+                        throw new ArgumentException(typeof(T) + "Key overlaps." + data.ID, e);
+                    }
+                }
+
+                return true;
+            }
+
+            return false;
+        }
+
+        public virtual bool TryGetMasterData(int id, out T data)
+        {
+            // Returns false before any read has run, when the dictionary is still null.
+            if (ad != null && ad.TryGetValue(id, out data))
+            {
+                return true;
+            }
+
+            data = default(T);
+            return false;
+        }
+    }
+}

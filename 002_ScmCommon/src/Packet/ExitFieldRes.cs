@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Garnorex.Photon.Packet;
+
+namespace Scm.Common.Packet {
+    /// <summary>
+    /// Declares no parameters, so an instance carries only its Code of 93.
+    /// </summary>
+    public class ExitFieldRes : PacketBase {
+        public override byte Code { get { return 93; } }
+
+        #region コンストラクタ
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public ExitFieldRes() {
+        }
+
+        public ExitFieldRes(Dictionary<byte, object> parameters) : base(parameters) {
+
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using Garnorex.Photon.Packet;
+
+namespace Scm.Common.Packet
+{
+    /// <summary>
+    /// GMコマンドレスポンス
+    /// </summary>
+    public class GmCommandRes : PacketBase
+    {
+        /// <summary>
+        /// Message code 6 for this reply; the receiving side must use the same value.
+        /// </summary>
+        public override byte Code
+        {
+            get
+            {
+                return 6;
+            }
+        }
+
+        /// <summary>
+        /// レスポンスメッセージ
+        /// </summary>
+        private string text;
+        /// <summary>
+        /// Required parameter under key 10 carrying the command's answer text.
+        /// </summary>
+        [PacketParameter(Code = 10, IsOptional = false)]
+        public string Text
+        {
+            get
+            {
+                return text;
+            }
+            set
+            {
+                text = value;
+            }
+        }
+
+        public GmCommandRes()
+        {
+        }
+
+        public GmCommandRes(Dictionary<byte, object> parameters) : base(parameters)
+        {
+        }
+    }
+}

@@ -1,0 +1,56 @@
+namespace Scm.Common.Packet
+{
+	using System.Collections.Generic;
+
+	// プレイヤーIDでプレイヤー検索
+	public class SearchPlayerRes : Garnorex.Photon.Packet.PacketBase
+	{
+		public override byte Code
+		{
+			get { return 208; }
+		}
+
+		private Dictionary<byte, object>[] parameters;
+		[Garnorex.Photon.Packet.PacketParameter(Code = 20, IsOptional = false)]
+		public Dictionary<byte, object>[] Parameters
+		{
+			get { return parameters; }
+			set { parameters = value; }
+		}
+
+		public SearchPlayerRes()
+		{
+		}
+
+		public SearchPlayerRes(Dictionary<byte, object> parameters)
+			: base(parameters)
+		{
+		}
+		/// <summary>
+		/// Entries are stored in list order; any earlier tables are replaced.
+		/// </summary>
+		public void SetParameters(IList<FriendParameter> list)
+		{
+			this.Parameters = new Dictionary<byte, object>[list.Count];
+			for (int i = 0; i < list.Count; i++)
+			{
+				this.Parameters[i] = list[i].GetPacket();
+			}
+		}
+
+		/// <summary>
+		/// Returns an empty array when Parameters is null; a search with no hit can be read back
+		/// safely.
+		/// </summary>
+		public FriendParameter[] GetParameters()
+		{
+			if (this.Parameters == null) { return new FriendParameter[] { }; }
+			FriendParameter[] results = new FriendParameter[this.Parameters.Length];
+			for (int i = 0; i < this.Parameters.Length; i++)
+			{
+				results[i] = new FriendParameter(this.Parameters[i]);
+			}
+			return results;
+		}
+	}
+}

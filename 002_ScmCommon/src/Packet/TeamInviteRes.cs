@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using Garnorex.Photon.Packet;
+
+namespace Scm.Common.Packet
+{
+	/// <summary>
+	/// チーム勧誘成功
+	/// </summary>
+	public class TeamInviteRes : PacketBase
+	{
+		/// <summary>
+		/// このパケットのパケットコード
+		/// </summary>
+		public override byte Code {
+			// This response has no fields; the code alone signals that the invitation succeeded.
+			get { return 181; }
+		}
+
+
+
+		/// <summary>
+		/// コンストラクター。
+		/// </summary>
+		public TeamInviteRes()
+		{
+		}
+
+
+		/// <summary>
+		/// コンストラクター。
+		/// </summary>
+		/// <param name="parameters">パケットを送受信するために必要なディクショナリ。</param>
+		public TeamInviteRes(Dictionary<byte, object> parameters) : base(parameters)
+		{
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Scm.Common.Master;
+
+namespace Scm.Common.XwMaster
+{
+    /// <summary>
+    /// Banned chat words, also kept as a flat array for callers that only need the text.
+    /// </summary>
+    public sealed class NgWordMaster : ScmMaster<NgWordMasterData>
+    {
+		/** Singleton object. */
+        private static readonly NgWordMaster instance = new NgWordMaster();
+
+        /** Get an instance of this master. */
+        public static NgWordMaster Instance { get { return instance; } }
+
+		/** Data saving file name. */
+        public override string Filename { get { return "xw_ng_words.csv"; } }
+
+        /// <summary>
+        /// The same array is returned each time, so callers must not change its contents.
+        /// </summary>
+        public string[] Words { get { return words; } }
+        string[] words = new string[0];
+
+        private NgWordMaster()
+        { }
+
+
+        /** Create master data dictionary. */
+        protected override Dictionary<int, NgWordMasterData> createMasterData()
+        {
+            return new Dictionary<int, NgWordMasterData>();
+        }
+
+
+        public override bool ReadMasterData(string filePath)
+        {
+            if (base.ReadMasterData(filePath))
+            {
+                // Rebuilt only when the read succeeds; after a failure the words from the last
+                // good read stay.
+                words = new string[ad.Count];
+                int i = 0;
+                foreach (var item in ad.Values)
+                {
+                    words[i] = item.Name;
+                    i++;
+                }
+
+                return true;
+            }
+
+            return false;
+        }
+    }
+}
