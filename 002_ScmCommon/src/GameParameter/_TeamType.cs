@@ -1,6 +1,4 @@
-using Scm.Common.Struct;
 using Scm.Common.XwMaster;
-using Scm.Common.Socket.Sender;
 
 namespace Scm.Common.GameParameter
 {
@@ -12,7 +10,7 @@ namespace Scm.Common.GameParameter
         /// </summary>
         public static TeamType Match(this TeamType teamType)
         {
-            return new TeamType[] { TeamType.None, TeamType.Blue, TeamType.Red }[(int)teamType];
+            return new TeamType[] { TeamType.Unknown, TeamType.Blue, TeamType.Red }[(int)teamType];
         }
     }
 }

@@ -11,6 +11,13 @@ namespace Scm.Common.Master
     public abstract class ScmMaster<T> where T : IScmMasterData
     {
         protected Dictionary<int, T> ad;
+        // The names under which the subclasses read and write the same table.
+        protected Dictionary<int, T> masterData { get { return ad; } set { ad = value; } }
+        protected Dictionary<int, T> _masterData { get { return ad; } set { ad = value; } }
+        protected Dictionary<int, T> MasterData { get { return ad; } set { ad = value; } }
+        protected Dictionary<int, T> masterDataDic { get { return ad; } set { ad = value; } }
+        protected Dictionary<int, T> masterDataDictionary { get { return ad; } set { ad = value; } }
+        protected Dictionary<int, T> dictionary { get { return ad; } set { ad = value; } }
 
         public abstract string Filename { get; }
 

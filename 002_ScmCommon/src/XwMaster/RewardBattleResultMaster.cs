@@ -167,7 +167,7 @@ namespace Scm.Common.XwMaster
             if (!subDic2.TryGetValue(rank, out data))
             {
                 // 取得できなかった場合は、バトルランク指定無しで再度取得を試みる。
-                if (!subDic2.TryGetValue(BattleRank.Normal, out data))
+                if (!subDic2.TryGetValue(BattleRank.Undefiend, out data))
                 {
                     return false;
                 }
