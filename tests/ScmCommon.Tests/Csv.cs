@@ -1,5 +1,8 @@
 using System.IO;
 
+// The masters are singletons that every test class loads, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior( DisableTestParallelization = true )]
+
 namespace ScmCommon.Tests
 {
 	/// <summary>
