@@ -1,4 +1,3 @@
-using Garnorex.Core;
 using System;
 
 namespace Scm.Common.Master

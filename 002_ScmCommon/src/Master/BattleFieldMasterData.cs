@@ -1,4 +1,3 @@
-using Garnorex.Core;
 using System;
 using System.Collections.Generic;
 using Scm.Common.GameParameter;

@@ -1,4 +1,3 @@
-using Scm.Common.Utility;
 using System;
 using System.Collections.Generic;
 
@@ -67,7 +66,7 @@ namespace Scm.Common.Master
             levelMasterData.Clear();
 
             Dictionary<int, string[]> outData;
-            if (!Utility.Utility.ConvertCSVToDictionary(filePath, out outData))
+            if (!Utility.ConvertCSVToDictionary(filePath, out outData))
             {
                 return false;
             }
