@@ -1,10 +1,11 @@
 namespace Scm.Common.GameParameter
 {
 	/// <summary>
-	/// InitialOrRandomize = 1, Randomize = 2, ShopSell = 3.
+	/// Disable = 0 (row switched off), InitialOrRandomize = 1, Randomize = 2, ShopSell = 3.
 	/// </summary>
 	public enum ObtainType : byte
 	{
+		Disable = 0,
 		InitialOrRandomize = 1,
 		Randomize,
 		ShopSell

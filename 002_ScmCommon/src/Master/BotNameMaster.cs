@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Scm.Common.Util;
 
 namespace Scm.Common.Master
 {

@@ -1,4 +1,3 @@
-using Scm.Common.Util;
 using System.Collections.Generic;
 
 namespace Scm.Common.Master
