@@ -108,5 +108,67 @@ namespace Scm.Common
 			}
 			return high;
 		}
+
+		/// <summary>
+		/// The value under code cast to T, or default(T) when the key is missing, so a partial
+		/// table still builds an item. A value of another type throws InvalidCastException.
+		/// </summary>
+		public static T TryGetValue<T>(Dictionary<byte, object> parameters, byte code)
+		{
+			object value;
+			if (parameters.TryGetValue(code, out value))
+			{
+				return (T)value;
+			}
+			return default(T);
+		}
+
+		/// <summary>
+		/// A position or rotation as it travels: 100x scale, rounded half away from zero and
+		/// clamped into the short range (1.234f gives 123, 400f gives 32767).
+		/// </summary>
+		public static short ToRoundShort(float value)
+		{
+			double scaled = Math.Round(value * 100f, MidpointRounding.AwayFromZero);
+			if (scaled > short.MaxValue)
+			{
+				return short.MaxValue;
+			}
+			if (scaled < short.MinValue)
+			{
+				return short.MinValue;
+			}
+			return (short)scaled;
+		}
+
+		/// <summary>
+		/// The float a short from ToRoundShort stands for: 12345 gives 123.45.
+		/// </summary>
+		public static float ToDeployFloat(short value)
+		{
+			return value / 100f;
+		}
+
+		/// <summary>
+		/// Writes src into the existing dest array through ToRoundShort, over the length both share.
+		/// </summary>
+		public static void SetFloatToRoundShort(short[] dest, float[] src)
+		{
+			for (int i = 0; i < dest.Length && i < src.Length; ++i)
+			{
+				dest[i] = ToRoundShort(src[i]);
+			}
+		}
+
+		/// <summary>
+		/// Writes src into the existing dest array through ToDeployFloat, over the length both share.
+		/// </summary>
+		public static void SetShortToDeployFloat(float[] dest, short[] src)
+		{
+			for (int i = 0; i < dest.Length && i < src.Length; ++i)
+			{
+				dest[i] = ToDeployFloat(src[i]);
+			}
+		}
 	}
 }

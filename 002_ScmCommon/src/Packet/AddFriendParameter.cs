@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Scm.Common.Packet
 {
-	public class AddFriendParameter
+	public class AddFriendParameter : IParameterBase
 	{
 		private const byte Code_PlayerId = 0;
 		private const byte Code_FriendId = 1;
@@ -32,7 +32,7 @@ namespace Scm.Common.Packet
 			catch (System.Exception) { }
 		}
 
-		internal Dictionary<byte, object> GetPacket()
+		public Dictionary<byte, object> GetPacket()
 		{
 			// Keys here must match those read back by the dictionary constructor.
 			var packet = new Dictionary<byte, object>();

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using Garnorex.Photon.Packet;
 using Scm.Common.GameParameter;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -13,13 +14,13 @@ namespace Scm.Common.Packet
         /// <summary>
         /// 操作コード
         /// </summary>
-        public override byte Code { get { return (byte)CloudOpeCode.Auth; } }
+        public override byte Code { get { return (byte)RequestCode.Auth; } }
 
         #region パラメタ定義
         /// <summary>
         /// プラットフォーム種別
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.PlatformType, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Platform, IsOptional = false)]
         public byte _platformType { get; set; }
         /// <summary>
         /// Reads and writes _platformType, which holds the attributed value. This property keeps
@@ -43,7 +44,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// マーケット種別
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.MarketType, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Market, IsOptional = false)]
         public byte _marketType { get; set; }
         /// <summary>
         /// Same wrapper for market type, with the same parameter code as in LoginReq.
@@ -82,13 +83,13 @@ namespace Scm.Common.Packet
         /// <summary>
         /// 認証方法
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.AuthType, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Auth, IsOptional = false)]
         public byte AuthType { get; set; }
 
         /// <summary>
         /// トークン
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.IdToken, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Token, IsOptional = false)]
         public string Token { get; set; }
 
         /// <summary>

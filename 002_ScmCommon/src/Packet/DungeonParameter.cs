@@ -47,9 +47,9 @@ namespace Scm.Common.Packet {
         /// </summary>
         internal DungeonParameter(System.Collections.Generic.Dictionary<byte, object> parameters) {
             try {
-                this.FieldId = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_FieldId);
-                this.CostEnergy = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_CostEnergy);
-                this.DeniedTeamMemberCount = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_DeniedTeamMemberCount);
+                this.FieldId = Utility.TryGetValue<System.Int32>(parameters, Code_FieldId);
+                this.CostEnergy = Utility.TryGetValue<System.Int32>(parameters, Code_CostEnergy);
+                this.DeniedTeamMemberCount = Utility.TryGetValue<System.Int32>(parameters, Code_DeniedTeamMemberCount);
             } catch (System.Exception) { }
         }
     }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet {
     /// <summary>エントラント一覧リクエスト</summary>
@@ -9,7 +10,7 @@ namespace Scm.Common.Packet {
             get {
                 // This code decides which request the receiver sees, so it must stay different
                 // from the code of every other packet type.
-                return (byte)PacketCode.ReqEntrantAll;
+                return (byte)RequestCode.EntrantAll;
             }
         }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet {
     /// <summary>エントラントリクエスト</summary>
@@ -8,7 +9,7 @@ namespace Scm.Common.Packet {
         /// <summary>プロトコルコード</summary>
         public override byte Code {
             get {
-                return (byte)PacketCode.ReqEntrant;
+                return (byte)RequestCode.Entrant;
             }
         }
 

@@ -12,7 +12,7 @@ namespace Scm.Common.Packet
 
         public override byte Code
         {
-            get { return (byte)Photon.OperationCode.Evolution; }
+            get { return (byte)PacketCode.ResponseCode.Evolution; }
         }
 
         [PacketParameter(Code = 126, IsOptional = false)]

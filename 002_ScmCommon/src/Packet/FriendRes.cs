@@ -62,7 +62,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// フレンドリクエストの型付きのパラメータ情報を渡してください
         /// </summary>
-        public void SetRequestListParameters(IList<FriendRequestParameter> list)
+        public void SetRequestListParameters(IList<AddFriendParameter> list)
         {
             this.SetTypedParameters(list);
         }
@@ -70,13 +70,13 @@ namespace Scm.Common.Packet
         /// <summary>
         /// フレンドリクエストの型付きのパラメータ情報を取得できます
         /// </summary>
-        public FriendRequestParameter[] GetRequestListParameters()
+        public AddFriendParameter[] GetRequestListParameters()
         {
-            if (this.Parameters == null) { return new FriendRequestParameter[] { }; }
-            FriendRequestParameter[] results = new FriendRequestParameter[this.Parameters.Length];
+            if (this.Parameters == null) { return new AddFriendParameter[] { }; }
+            AddFriendParameter[] results = new AddFriendParameter[this.Parameters.Length];
             for (int i = 0; i < this.Parameters.Length; i++)
             {
-                results[i] = new FriendRequestParameter(this.Parameters[i]);
+                results[i] = new AddFriendParameter(this.Parameters[i]);
             }
             return results;
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Photon;
 using Scm.Common.GameParameter;
 
 namespace Scm.Common.Packet
@@ -135,7 +134,7 @@ namespace Scm.Common.Packet
 		public long Uuid { get; private set; }
 
 		/// <summary>報酬キャラクターリスト</summary>
-		public IEnumerable<GameResultRewardCharacter> RewardCharacterList
+		public IEnumerable<RewardCharacterParameter> RewardCharacterList
 		{
 			// This returns the dictionary's live value view, not a copy, so it reflects whatever
 			// is stored under the byte keys.
@@ -149,7 +148,7 @@ namespace Scm.Common.Packet
 		/// Entries are keyed by their position in the constructor list, or by the key received from
 		/// the packet.
 		/// </summary>
-		private Dictionary<byte, GameResultRewardCharacter> rewardCharacterList = new Dictionary<byte, GameResultRewardCharacter>();
+		private Dictionary<byte, RewardCharacterParameter> rewardCharacterList = new Dictionary<byte, RewardCharacterParameter>();
 		#endregion
 
 		#region Constructor
@@ -184,7 +183,7 @@ namespace Scm.Common.Packet
 			short inFieldId, string name, int characterMasterId, int startPlayerGradeId, int endPlayerGradeId, int startGradePoint, int endGradePoint,
 			PlayerGradeState playerGradeState, byte rank, BattleRank battleRank, int score, int sideGaugeScore, int kill, int vsPlayerScore,
 			int death, int defeatObjectCount, int vsObjectScore, int winBonus, int gainExp, int gainGold, int gainEnergy, int gainCoin, int gainScore,
-			long characterUuid, IList<GameResultCharacterParameter> gameResultCharacterList, IList<GameResultRewardCharacter> gameResultRewardCharacterList)
+			long characterUuid, IList<GameResultCharacterParameter> gameResultCharacterList, IList<RewardCharacterParameter> gameResultRewardCharacterList)
 		{
 
 			this.InFieldId = inFieldId;
@@ -278,7 +277,7 @@ namespace Scm.Common.Packet
 
 			Dictionary<byte, object> rewardCharacterListDictionary = new Dictionary<byte, object>();
 			parameters[GameResultPacketParameter.Code_RewardCharacterList] = rewardCharacterListDictionary;
-			foreach (KeyValuePair<byte, GameResultRewardCharacter> x in this.rewardCharacterList)
+			foreach (KeyValuePair<byte, RewardCharacterParameter> x in this.rewardCharacterList)
 			{
 				rewardCharacterListDictionary[x.Key] = x.Value.GetPacket();
 			}
@@ -342,7 +341,7 @@ namespace Scm.Common.Packet
 				Dictionary<byte, object> rewardCharacterListDictionary = parameters[GameResultPacketParameter.Code_RewardCharacterList] as Dictionary<byte, object>;
 				foreach (KeyValuePair<byte, object > kvp in rewardCharacterListDictionary)
 				{
-					this.rewardCharacterList[kvp.Key] = new GameResultRewardCharacter(kvp.Value as Dictionary<byte, object>);
+					this.rewardCharacterList[kvp.Key] = new RewardCharacterParameter(kvp.Value as Dictionary<byte, object>);
 				}
 			}
 			catch (Exception)

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using Garnorex.Photon.Packet;
 using Scm.Common.GameParameter;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -13,13 +14,13 @@ namespace Scm.Common.Packet
         /// <summary>
         /// 操作コード
         /// </summary>
-        public override byte Code { get { return (byte)CloudOpeCode.Login; } }
+        public override byte Code { get { return (byte)RequestCode.Login; } }
 
         #region パラメタ定義
         /// <summary>
         /// プラットフォーム種別
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.PlatformType, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Platform, IsOptional = false)]
         public byte _platformType { get; set; }
         /// <summary>
         /// Typed view over _platformType. The attribute sits on the byte field, so the coded value
@@ -44,7 +45,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// マーケット種別
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.MarketType, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Market, IsOptional = false)]
         public byte _marketType { get; set; }
         /// <summary>
         /// Same byte-backed pattern as PlatformType. Setting this property updates _marketType
@@ -84,7 +85,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// 認証方法
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.AuthType, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Auth, IsOptional = false)]
         public byte AuthType { get; set; }
 
         /// <summary>
@@ -96,7 +97,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// トークン
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.IdToken, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Token, IsOptional = false)]
         public string Token { get; set; }
 
         /// <summary>

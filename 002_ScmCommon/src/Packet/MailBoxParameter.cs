@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Photon;
 using Scm.Common.GameParameter;
 
 namespace Scm.Common.Packet

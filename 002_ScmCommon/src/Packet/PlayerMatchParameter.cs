@@ -59,16 +59,16 @@ namespace Scm.Common.Packet {
             try {
                 // Each key must hold a value of the type named here; Int32 and Int64 keys must
                 // match the types GetPacket writes, or the read fails.
-                this.BattleCount = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_BattleCount);
-                this.WinCount = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_WinCount);
-                this.KillCount = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_KillCount);
-                this.MaxKillCount = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_MaxKillCount);
+                this.BattleCount = Utility.TryGetValue<System.Int32>(parameters, Code_BattleCount);
+                this.WinCount = Utility.TryGetValue<System.Int32>(parameters, Code_WinCount);
+                this.KillCount = Utility.TryGetValue<System.Int32>(parameters, Code_KillCount);
+                this.MaxKillCount = Utility.TryGetValue<System.Int32>(parameters, Code_MaxKillCount);
                 // Damage and control time are read as Int64 so large totals do not overflow the
                 // 32-bit range the counters use.
-                this.TotalDamage = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int64>(parameters, Code_TotalDamage);
-                this.MaxDamage = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int64>(parameters, Code_MaxDamage);
-                this.ControlTime = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int64>(parameters, Code_ControlTime);
-                this.MVPCount = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_MVPCount);
+                this.TotalDamage = Utility.TryGetValue<System.Int64>(parameters, Code_TotalDamage);
+                this.MaxDamage = Utility.TryGetValue<System.Int64>(parameters, Code_MaxDamage);
+                this.ControlTime = Utility.TryGetValue<System.Int64>(parameters, Code_ControlTime);
+                this.MVPCount = Utility.TryGetValue<System.Int32>(parameters, Code_MVPCount);
             } catch (System.Exception) { }
         }
 

@@ -23,8 +23,8 @@ namespace Scm.Common.Packet {
         /// </summary>
         internal RewardCharacterParameter(System.Collections.Generic.Dictionary<byte, object> parameters) {
             try {
-                this.CharacterId = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_CharacterMasterId);
-                this.StarId = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_StarId);
+                this.CharacterId = Utility.TryGetValue<System.Int32>(parameters, Code_CharacterMasterId);
+                this.StarId = Utility.TryGetValue<System.Int32>(parameters, Code_StarId);
 
             } catch (System.Exception) { }
         }

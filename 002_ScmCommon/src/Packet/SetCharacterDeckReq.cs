@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -13,24 +14,24 @@ namespace Scm.Common.Packet
         /// <summary>
         /// 操作コード
         /// </summary>
-        public override byte Code { get { return (byte)CloudOpeCode.SetCharacterDeck; } }
+        public override byte Code { get { return (byte)RequestCode.SetCharacterDeck; } }
 
         /// <summary>
         /// デッキの番号
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.DeckId, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public Int32 DeckId { get; set; }
 
         /// <summary>
         /// キャラ名
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.PlayerCharacterName, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Name, IsOptional = false)]
         public String Name { get; set; }
 
         /// <summary>
         /// プレイヤーキャラクターのキー
         /// </summary>
-        [PacketParameter(Code = (byte)ParameterCode.PlayerCharacterUuids, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
         public Int64[] PlayerCharacterUuids { get; set; }
 
         /// <summary>

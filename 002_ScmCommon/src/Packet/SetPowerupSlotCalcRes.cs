@@ -11,7 +11,7 @@ namespace Scm.Common.Packet
 
         public override byte Code
         {
-            get { return (byte)Photon.OperationCode.SetPowerupSlotCalc; }
+            get { return (byte)PacketCode.ResponseCode.SetPowerupSlotCalc; }
         }
 
         [PacketParameter(Code = 126, IsOptional = false)]

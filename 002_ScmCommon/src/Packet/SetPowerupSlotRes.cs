@@ -13,7 +13,7 @@ namespace Scm.Common.Packet
 
         public override byte Code
         {
-            get { return (byte)Photon.OperationCode.SetPowerupSlot; }
+            get { return (byte)PacketCode.ResponseCode.SetPowerupSlot; }
         }
 
         [PacketParameter(Code = 126, IsOptional = false)]

@@ -12,7 +12,7 @@ namespace Scm.Common.Packet
 
         public override byte Code
         {
-            get { return (byte)Photon.OperationCode.SynchroFusion; }
+            get { return (byte)PacketCode.ResponseCode.SynchroFusion; }
         }
 
         /// <summary>

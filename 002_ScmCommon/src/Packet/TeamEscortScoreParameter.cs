@@ -44,9 +44,9 @@ namespace Scm.Common.Packet {
         /// </summary>
         internal TeamEscortScoreParameter(System.Collections.Generic.Dictionary<byte, object> parameters) {
             try {
-                this.TeamType = Garnorex.Photon.Packet.Utility.TryGetValue<System.Byte>(parameters, Code_TeamType);
-                this.LeftSeconds = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_LeftSeconds);
-                this.Percent = Garnorex.Photon.Packet.Utility.TryGetValue<System.Int32>(parameters, Code_Percent);
+                this.TeamType = Utility.TryGetValue<System.Byte>(parameters, Code_TeamType);
+                this.LeftSeconds = Utility.TryGetValue<System.Int32>(parameters, Code_LeftSeconds);
+                this.Percent = Utility.TryGetValue<System.Int32>(parameters, Code_Percent);
             } catch (System.Exception) { }
         }
     }

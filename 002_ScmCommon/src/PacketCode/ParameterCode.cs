@@ -23,6 +23,12 @@ namespace Scm.Common.PacketCode
 		Src,
 		Dest,
 		Collection,
+		/// <summary>
+		/// Login and auth fields that no member above carries.
+		/// </summary>
+		DistributionCode = 21,
+		VersionName,
+		CloudServerCookie,
 		FieldId = 70,
 		MapId,
 		InFieldId = 80,
