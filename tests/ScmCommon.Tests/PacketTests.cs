@@ -36,7 +36,7 @@ namespace ScmCommon.Tests
 		static FriendRes Friends()
 		{
 			var friends = new FriendRes( FriendReq.COMMAND_GET_FRIEND_LIST );
-			friends.SetFriendListParameters( new[] { new FriendParameter( 7, "ann" ), new FriendParameter( 8, "bo" ) } );
+			friends.SetFriendListParameters( new[] { new PlayerPacketParameter( 7, "ann", 3600, 101 ), new PlayerPacketParameter( 8, "bo", 60, 102 ) } );
 			return friends;
 		}
 
@@ -93,13 +93,13 @@ namespace ScmCommon.Tests
 		{
 			var friends = Resend<FriendRes>( Friends() );
 			Assert.Equal( FriendReq.COMMAND_GET_FRIEND_LIST, friends.Command );
-			Assert.Equal( new[] { "7 ann", "8 bo" }, friends.GetFriendListParameters().Select( f => f.PlayerId + " " + f.Name ) );
+			Assert.Equal( new[] { "7 ann 3600 101", "8 bo 60 102" }, friends.GetFriendListParameters().Select( f => f.PlayerId + " " + f.Name + " " + f.PlayTime + " " + f.CharacterMasterId ) );
 			var requests = new FriendRes( FriendReq.COMMAND_GET_REQUEST_LIST );
 			requests.SetRequestListParameters( new[] { new AddFriendParameter( 8, 7, "hello" ) } );
 			var request = Resend<FriendRes>( requests ).GetRequestListParameters().Single();
 			Assert.Equal( (8L, 7L, "hello"), (request.PlayerId, request.FriendId, request.Message) );
 			var found = new SearchPlayerRes();
-			found.SetParameters( new[] { new FriendParameter( 9, "cy" ) } );
+			found.SetParameters( new[] { new PlayerPacketParameter( 9, "cy", 10, 103 ) } );
 			Assert.Equal( "cy", Resend<SearchPlayerRes>( found ).GetParameters().Single().Name );
 
 			var player = new GameResultPacketParameter( 3, "ann", 101, 1, 2, 10, 20, PlayerGradeState.Up, 1, BattleRank.S, 500, 40, 5, 300, 2, 1, 60, 100,

@@ -34,7 +34,7 @@ namespace Scm.Common.Packet
 		/// Replaces Parameters with one table per item in list order; an empty list sends a
 		/// zero-length array, and a null list throws.
 		/// </summary>
-		public void SetBattleHistoryDetailItems(IList<BattleHistoryDetailItem> list)
+		public void SetBattleHistoryDetailItems(IList<GameResultPacketParameter> list)
 		{
 			this.Parameters = new Dictionary<byte, object>[list.Count];
 			for (int i = 0; i < list.Count; i++)
@@ -47,13 +47,13 @@ namespace Scm.Common.Packet
 		/// A missing array yields an empty result rather than null, so callers can iterate without
 		/// a null check.
 		/// </summary>
-		public BattleHistoryDetailItem[] GetBattleHistoryDetailItems()
+		public GameResultPacketParameter[] GetBattleHistoryDetailItems()
 		{
-			if (this.Parameters == null) { return new BattleHistoryDetailItem[] { }; }
-			BattleHistoryDetailItem[] results = new BattleHistoryDetailItem[this.Parameters.Length];
+			if (this.Parameters == null) { return new GameResultPacketParameter[] { }; }
+			GameResultPacketParameter[] results = new GameResultPacketParameter[this.Parameters.Length];
 			for (int i = 0; i < this.Parameters.Length; i++)
 			{
-				results[i] = new BattleHistoryDetailItem(this.Parameters[i]);
+				results[i] = new GameResultPacketParameter(this.Parameters[i]);
 			}
 			return results;
 		}

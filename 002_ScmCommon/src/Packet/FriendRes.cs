@@ -84,7 +84,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// フレンド、ブラックリストの型付きのパラメータ情報を渡してください
         /// </summary>
-        public void SetFriendListParameters(IList<FriendParameter> list)
+        public void SetFriendListParameters(IList<PlayerPacketParameter> list)
         {
             this.SetTypedParameters(list);
         }
@@ -92,13 +92,13 @@ namespace Scm.Common.Packet
         /// <summary>
         /// フレンド、ブラックリストの型付きのパラメータ情報を取得できます
         /// </summary>
-        public FriendParameter[] GetFriendListParameters()
+        public PlayerPacketParameter[] GetFriendListParameters()
         {
-            if (this.Parameters == null) { return new FriendParameter[] { }; }
-            FriendParameter[] results = new FriendParameter[this.Parameters.Length];
+            if (this.Parameters == null) { return new PlayerPacketParameter[] { }; }
+            PlayerPacketParameter[] results = new PlayerPacketParameter[this.Parameters.Length];
             for (int i = 0; i < this.Parameters.Length; i++)
             {
-                results[i] = new FriendParameter(this.Parameters[i]);
+                results[i] = new PlayerPacketParameter(this.Parameters[i]);
             }
             return results;
         }

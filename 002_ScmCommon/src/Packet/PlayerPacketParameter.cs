@@ -7,7 +7,7 @@ namespace Scm.Common.Packet
     /// Player summary that uses four keys, 0 to 3. These codes overlap those of the character
     /// packet, so the two dictionaries must never be merged into one.
     /// </summary>
-    public class PlayerPacketParameter
+    public class PlayerPacketParameter : IParameterBase
     {
         private const byte Code_PlayerId = 0;
         private const byte Code_Name = 1;
@@ -32,7 +32,7 @@ namespace Scm.Common.Packet
         /// プロパティを辞書に変換
         /// </summary>
         /// <returns></returns>
-        internal Dictionary<byte, object> GetPacket()
+        public Dictionary<byte, object> GetPacket()
         {
             var dictionary = new Dictionary<byte, object>();
             dictionary[Code_PlayerId] = PlayerId;

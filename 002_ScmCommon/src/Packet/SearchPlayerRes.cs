@@ -29,7 +29,7 @@ namespace Scm.Common.Packet
 		/// <summary>
 		/// Entries are stored in list order; any earlier tables are replaced.
 		/// </summary>
-		public void SetParameters(IList<FriendParameter> list)
+		public void SetParameters(IList<PlayerPacketParameter> list)
 		{
 			this.Parameters = new Dictionary<byte, object>[list.Count];
 			for (int i = 0; i < list.Count; i++)
@@ -42,13 +42,13 @@ namespace Scm.Common.Packet
 		/// Returns an empty array when Parameters is null; a search with no hit can be read back
 		/// safely.
 		/// </summary>
-		public FriendParameter[] GetParameters()
+		public PlayerPacketParameter[] GetParameters()
 		{
-			if (this.Parameters == null) { return new FriendParameter[] { }; }
-			FriendParameter[] results = new FriendParameter[this.Parameters.Length];
+			if (this.Parameters == null) { return new PlayerPacketParameter[] { }; }
+			PlayerPacketParameter[] results = new PlayerPacketParameter[this.Parameters.Length];
 			for (int i = 0; i < this.Parameters.Length; i++)
 			{
-				results[i] = new FriendParameter(this.Parameters[i]);
+				results[i] = new PlayerPacketParameter(this.Parameters[i]);
 			}
 			return results;
 		}
