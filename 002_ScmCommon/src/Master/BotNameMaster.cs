@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Scm.Common.Util;
 
 namespace Scm.Common.Master
 {

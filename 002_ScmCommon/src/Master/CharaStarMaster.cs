@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Scm.Common.Util;
 
 namespace Scm.Common.Master
 {

@@ -1,3 +1,4 @@
+using Scm.Common.Util;
 using System.Collections.Generic;
 
 namespace Scm.Common.Master
