@@ -118,7 +118,7 @@ namespace Garnorex.Photon.Packet
 							// Looking the property up again by name on GetType() throws
 							// AmbiguousMatchException if a subclass hides a property with a
 							// same-named one.
-							MethodInfo setMethod = GetType().GetProperty( property.Name ).GetSetMethod();
+							MethodInfo setMethod = GetType().GetProperty( property.Name ).GetSetMethod( true );
 							// Optional fields whose key is absent are skipped and keep their
 							// current value; a present key holding null is still assigned.
 							if( packetParam.IsOptional )

@@ -19,6 +19,16 @@ namespace ScmCommon.Tests
 			return received;
 		}
 
+		// A packet whose parameter has a private setter.
+		public class LevelReq : PacketBase
+		{
+			public override byte Code { get { return 1; } }
+			[PacketParameter( Code = 3 )]
+			public int Level { get; private set; }
+			public LevelReq( int level ) { Level = level; }
+			public LevelReq( Dictionary<byte, object> parameters ) : base( parameters ) { }
+		}
+
 		static LoginReq Login()
 		{
 			return new LoginReq { PlatformType = PlatformType.Android, Language = Language.English, AuthType = 2, Token = "id-token",
@@ -68,6 +78,7 @@ namespace ScmCommon.Tests
 
 			var chat = Resend<ChatReq>( new ChatReq { ChatType = ChatType.Whisper, Text = "hi", PlayerId = 42 } );
 			Assert.Equal( (ChatType.Whisper, "hi", 42L), (chat.ChatType, chat.Text, chat.PlayerId) );
+			Assert.Equal( 4, Resend<LevelReq>( new LevelReq( 4 ) ).Level );
 		}
 
 		[Fact]

@@ -28,6 +28,13 @@ namespace ScmCommon.Tests
 			// Offset 105 scales the base and rounds up; the slot is added after.
 			Assert.Equal( new[] { 1144, 271, 480, 325 }, new[] { avatar.HitPoint(), avatar.Attack(), avatar.Extra(), avatar.Defense() } );
 			Assert.ThrowsAny<Exception>( () => new PowerupFusion( 10, 9 ) );
+
+			// Whole products stay whole: level 8 and synchro 7 on 100 add 7, offset 107 on 400 gives 428.
+			Assert.Equal( 7, new PowerupFusion( 10, 2 ).CalculateBonus( 8, 100 ) );
+			Assert.Equal( 7, new SynchroFusion().CalculateSynchroBonus( 100, 7 ) );
+			Assert.True( BattleLevelMaster.Instance.ReadMasterData( Csv.Write( "1,1,0,107" ) ) );
+			avatar = new AvatarParameter( 10, 2, 1, 0, 0, 0, 0, 0, 0, 0, 0 );
+			Assert.Equal( new[] { 1070, 268, 428, 321 }, new[] { avatar.BaseHitPoint(), avatar.BaseAttack(), avatar.BaseExtra(), avatar.BaseDefense() } );
 		}
 
 		[Fact]
@@ -51,6 +58,12 @@ namespace ScmCommon.Tests
 			Assert.True( CharaPowerupLevelMaster.Instance.TryGetMaxLevelMasterData( 2, out level ) );
 			Assert.Equal( 5, level.PowerupLevel );
 			Assert.False( CharaPowerupLevelMaster.Instance.TryGetMasterData( 3, 2, out level ) );
+
+			// Id, CharacterMasterId, Rank, MaterialCharacterMasterId, MaterialRank: a reload without rank 3 lowers the max.
+			Assert.True( CharaEvolutionMaterialMaster.Instance.ReadMasterData( Csv.Write( "1,10,2,20,1", "2,10,3,20,2" ) ) );
+			Assert.Equal( 3, CharaEvolutionMaterialMaster.Instance.GetMaxRank( 10 ) );
+			Assert.True( CharaEvolutionMaterialMaster.Instance.ReadMasterData( Csv.Write( "1,10,2,20,1" ) ) );
+			Assert.Equal( 2, CharaEvolutionMaterialMaster.Instance.GetMaxRank( 10 ) );
 		}
 
 		[Fact]
@@ -67,6 +80,14 @@ namespace ScmCommon.Tests
 
 			var e = Assert.ThrowsAny<Exception>( () => CharaInitSlotMaster.Instance.ReadMasterData( Csv.Write( "1,1,1000", "2,2,3000" ) ) );
 			Assert.Contains( "4000", e.Message );
+
+			// Id, RewardItemGroupId, ItemId, Stack, Probability: reading the file again keeps the group's total.
+			string items = Csv.Write( "1,7,500,1,4000", "2,7,501,1,6000" );
+			Assert.True( RewardItemMaster.Instance.ReadMasterData( items ) );
+			Assert.True( RewardItemMaster.Instance.ReadMasterData( items ) );
+			RewardItemMasterData item;
+			Assert.True( RewardItemMaster.Instance.TryGetRandomMasterData( 7, 4001, out item ) );
+			Assert.Equal( 501, item.ItemId );
 		}
 
 		[Fact]
@@ -86,6 +107,14 @@ namespace ScmCommon.Tests
 			Assert.Equal( 2, data.ID );
 			Assert.False( LoginBonusMaster.Instance.TryGetMasterData( 3, out data ) );
 			Assert.False( LoginBonusMaster.Instance.TryGetFirstMasterData( 8, out data ) );
+
+			// A reload replaces the groups: campaign 2 is now disabled and campaign 4 keeps two reward sets.
+			Assert.True( LoginBonusRewardSetMaster.Instance.ReadMasterData( Csv.Write( "1,r,1,1,70", "4,r,4,1,73", "5,r,4,2,74" ) ) );
+			Assert.True( LoginBonusMaster.Instance.ReadMasterData( Csv.Write( "1,a,7,2,0", "2,b,7,1,1", "4,d,7,4,0" ) ) );
+			Assert.True( LoginBonusMaster.Instance.TryGetFirstMasterData( 7, out data ) );
+			Assert.Equal( 1, data.ID );
+			Assert.True( LoginBonusMaster.Instance.TryGetNextMasterData( 7, 2, out data ) );
+			Assert.Equal( new[] { 4, 5 }, data.RewardSetList.ConvertAll( r => r.ID ) );
 		}
 
 		[Fact]
@@ -105,6 +134,12 @@ namespace ScmCommon.Tests
 			Assert.False( RewardBattleResultMaster.Instance.TryGetMasterData( 5, BattleResult.Win, BattleRank.A, out data ) );
 			Assert.True( RewardBattleResultMaster.Instance.TryGetMasterData( 9, BattleResult.Draw, BattleRank.B, out data ) );
 			Assert.Equal( 101, data.ID );
+
+			// Reading both files again gives the same groups, not doubled ones.
+			Assert.True( RewardBattleResultItemGroupSetMaster.Instance.ReadMasterData( Csv.Write( "1,100,7", "2,100,8", "3,101,9" ) ) );
+			Assert.True( RewardBattleResultMaster.Instance.ReadMasterData( Csv.Write( "100,s,5,1,1", "101,any,0,2,0" ) ) );
+			Assert.True( RewardBattleResultMaster.Instance.TryGetMasterData( 5, BattleResult.Win, BattleRank.S, out data ) );
+			Assert.Equal( new[] { 7, 8 }, data.RewardItemGroupIdList );
 		}
 
 		[Fact]

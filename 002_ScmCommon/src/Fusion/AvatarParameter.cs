@@ -69,7 +69,7 @@ namespace Scm.Common.Fusion
 
             // ParameterOffset is a percentage; with fusion 1000 and offset 120, mul is 1.2 and the
             // result is 1200.
-            var mul = battleLevelMaster.ParameterOffset / 100.0f;
+            var mul = (decimal)battleLevelMaster.ParameterOffset / 100;
 
 
             // Rounds up, so any fractional part adds one point; 1001 at 105% gives 1051.05,
@@ -97,7 +97,7 @@ namespace Scm.Common.Fusion
                             powerup.GetPowerupAttack(powerupLevel),
                             synchroAttack);
 
-            var mul = battleLevelMaster.ParameterOffset / 100.0f;
+            var mul = (decimal)battleLevelMaster.ParameterOffset / 100;
 
             return (int)Math.Ceiling(fusion * mul);
         }
@@ -118,7 +118,7 @@ namespace Scm.Common.Fusion
             var fusion = synchro.GetSynchroParameter(
                             powerup.GetPowerupExtra(powerupLevel),
                             synchroExtra);
-            var mul = battleLevelMaster.ParameterOffset / 100.0f;
+            var mul = (decimal)battleLevelMaster.ParameterOffset / 100;
 
             // Rounded up like the other stats, so the result is at least the truncated product.
             var val = (int)Math.Ceiling(fusion * mul);
@@ -141,7 +141,7 @@ namespace Scm.Common.Fusion
             var fusion = synchro.GetSynchroParameter(
                              powerup.GetPowerupDefense(powerupLevel),
                              synchroDefense);
-            var mul = battleLevelMaster.ParameterOffset / 100.0f;
+            var mul = (decimal)battleLevelMaster.ParameterOffset / 100;
 
             // Rounded up like the other stats.
             var val = (int)Math.Ceiling(fusion * mul);

@@ -62,7 +62,7 @@ namespace Scm.Common.Fusion
         public int CalculateBonus(int powerupLevel, int baseParameter)
         {
             //LVアップ毎のボーナスは1%固定。
-            double rate = (powerupLevel - 1) * 0.01;
+            decimal rate = (powerupLevel - 1) * 0.01m;
             // Levels below 1 make the rate negative, and Ceiling then yields a negative bonus.
             return (int)Math.Ceiling(baseParameter * rate);
         }

@@ -15,7 +15,7 @@ namespace Scm.Common.Fusion
         public int CalculateSynchroBonus(int baseParameter, int synchro)
         {
             //小数点以下が出た場合を考え実数計算。
-            double rate = synchro * 0.01;
+            decimal rate = synchro * 0.01m;
             return (int)Math.Ceiling(baseParameter * rate);
         }
         public int GetSynchroParameter(int baseParameter, int synchro)

@@ -42,6 +42,7 @@ namespace Scm.Common.Web
                 // returns.
                 lock (sync)
                 {
+                    while (Status == ScmTaskStatus.WaitingToRun) Monitor.Wait(sync);
                     return result;
                 }
             }
@@ -78,6 +79,7 @@ namespace Scm.Common.Web
                 lock (sync)
                 {
                     Status = ScmTaskStatus.Running;
+                    Monitor.PulseAll(sync);
                     result = task();
                 }
                 // Set outside the lock, so a reader can get the result a moment before the status

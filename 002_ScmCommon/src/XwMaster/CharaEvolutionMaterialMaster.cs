@@ -56,6 +56,7 @@ namespace Scm.Common.XwMaster {
                         base.masterDataDic = createMasterData();		// メモリ削減のため都度生成する
                         base.masterDataDic.Clear();
                         this.masterDataDic.Clear();
+                        this.rankDic.Clear();
 
                         Dictionary<int, string[]> csvDic;	// CSV 読み込み用データ
                         if (Utility.ConvertCSVToDictionary(filePath, out csvDic)) {

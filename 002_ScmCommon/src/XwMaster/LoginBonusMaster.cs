@@ -36,10 +36,9 @@ namespace Scm.Common.XwMaster
         /** Read master data from csv file into memory. */
         public override bool ReadMasterData(string filePath)
         {
-            // groupedDic is not cleared here, so a reload appends to lists left from the previous
-            // read.
             ad = createMasterData();
             ad.Clear();
+            groupedDic.Clear();
 
             Dictionary<int, string[]> values;
             if (Utility.ConvertCSVToDictionary(filePath, out values))

@@ -17,8 +17,7 @@ namespace Scm.Common.XwMaster
 
 
         /// <summary>
-        /// Rows grouped by login bonus ID; this cache is never cleared, so reading the file again
-        /// appends a second copy of each row.
+        /// Rows grouped by login bonus ID; cleared on each read.
         /// </summary>
         Dictionary<int, List<LoginBonusRewardSetMasterData>> loginBonusIdDic = new Dictionary<int, List<LoginBonusRewardSetMasterData>>();
 
@@ -37,6 +36,7 @@ namespace Scm.Common.XwMaster
         {
             ad = createMasterData();
             ad.Clear();
+            loginBonusIdDic.Clear();
 
             Dictionary<int, string[]> values;
             if (Utility.ConvertCSVToDictionary(filePath, out values))

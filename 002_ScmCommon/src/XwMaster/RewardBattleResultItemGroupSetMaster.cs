@@ -66,6 +66,7 @@ namespace Scm.Common.XwMaster
             // from it.
             ad = createMasterData();
             ad.Clear();
+            rewardBattleResultDic.Clear();
             Dictionary<int, string[]> dic;
             // If the CSV cannot be converted, this returns false and leaves the ID table empty.
             if (Utility.ConvertCSVToDictionary(filePath, out dic))

@@ -66,6 +66,7 @@ namespace Scm.Common.XwMaster
         {
             ad = createMasterData();
             ad.Clear();
+            categorizedDic.Clear();
             Dictionary<int, string[]> dic;
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {

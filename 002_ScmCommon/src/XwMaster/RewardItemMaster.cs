@@ -19,7 +19,7 @@ namespace Scm.Common.XwMaster
         public override string Filename { get { return "xw_reward_items.csv"; } }
 
         /// <summary>
-        /// Never cleared, so reading the file again appends duplicate rows to each group.
+        /// Rows grouped by reward item group; cleared on each read.
         /// </summary>
         private Dictionary<int, List<RewardItemMasterData>> rewardItemGroupDic = new Dictionary<int, List<RewardItemMasterData>>();
 
@@ -39,6 +39,7 @@ namespace Scm.Common.XwMaster
         {
             ad = createMasterData();
             ad.Clear();
+            rewardItemGroupDic.Clear();
 
             Dictionary<int, string[]> values;
             if (Utility.ConvertCSVToDictionary(filePath, out values))
