@@ -78,30 +78,30 @@ namespace Garnorex.Photon.Packet
 			try
 			{
 				Action< PacketBase, Dictionary< byte, object > > setValue;
-				bool nowMode;
+				bool cached;
 				int beforeCount;
 				// The lookup and the build are not done under one lock, so two threads can each
 				// emit a converter for the same type; the later write wins and both delegates
 				// behave alike.
 				lock( setValueMethodList )
 				{
-					nowMode = setValueMethodList.TryGetValue( GetType(), out setValue );
+					cached = setValueMethodList.TryGetValue( GetType(), out setValue );
 					beforeCount = setValueMethodList.Count;
 				}
-				if( false == nowMode )
+				if( false == cached )
 				{
 					// GetType()のSetValue用の関数をILGeneratorで作成
 					string methodName =	"IlSetValue" + beforeCount;
 					// Owner typeof(PacketBase) lets the emitted code call the setters of
 					// subclasses, including non-public ones.
-					var DynamicMethod = new System.Reflection.Emit.DynamicMethod(
+					var dynamicMethod = new System.Reflection.Emit.DynamicMethod(
 						methodName,
 						null,
 						new Type[]{ 
 							typeof( PacketBase ),
 							typeof( Dictionary< byte, object > ) },
 						typeof( PacketBase ) );
-					var ilGenerator = DynamicMethod.GetILGenerator();
+					var ilGenerator = dynamicMethod.GetILGenerator();
 
 					// ローカル変数用意しない
 					MethodInfo getValueMethod = typeof( Dictionary< byte, object > ).GetProperty( "Item" ).GetGetMethod(); // get_Item(Byte): System.Object
@@ -109,8 +109,7 @@ namespace Garnorex.Photon.Packet
 
 					foreach( var property in GetType().GetProperties() )
 					{
-						System.Attribute attr = System.Attribute.GetCustomAttribute( property, typeof( PacketParameterAttribute ) );
-						var packetParam = attr as PacketParameterAttribute;
+						var packetParam = System.Attribute.GetCustomAttribute( property, typeof( PacketParameterAttribute ) ) as PacketParameterAttribute;
 						if( null != packetParam )
 						{
 							byte code = packetParam.Code;
@@ -205,7 +204,7 @@ namespace Garnorex.Photon.Packet
 
 					ilGenerator.Emit( System.Reflection.Emit.OpCodes.Ret );
 
-					setValue = (Action<PacketBase, Dictionary<byte,object>>)DynamicMethod.CreateDelegate(typeof(Action<PacketBase, Dictionary<byte,object>>));
+					setValue = (Action<PacketBase, Dictionary<byte,object>>)dynamicMethod.CreateDelegate(typeof(Action<PacketBase, Dictionary<byte,object>>));
 					lock( setValueMethodList )
 					{
 						setValueMethodList[ GetType() ] = setValue;
@@ -232,24 +231,24 @@ namespace Garnorex.Photon.Packet
 		{
 			try{
 				Func<PacketBase,Dictionary<byte,object>> getPacket;
-				bool nowMode;
+				bool cached;
 				int beforeCount;
 				lock( getPacketMethodList )
 				{
-					nowMode = getPacketMethodList.TryGetValue( GetType(), out getPacket );
+					cached = getPacketMethodList.TryGetValue( GetType(), out getPacket );
 					beforeCount = getPacketMethodList.Count;
 				}
-				if( false == nowMode )
+				if( false == cached )
 				{
 					// GetType()のGetPacket用の関数をILGeneratorで作成
 					string methodName = "IlGetPacket" + beforeCount;
-					var DynamicMethod = new System.Reflection.Emit.DynamicMethod(
+					var dynamicMethod = new System.Reflection.Emit.DynamicMethod(
 						methodName,
 						typeof( Dictionary< byte, object > ),
 						new Type[] { typeof( PacketBase ) },
 						typeof( PacketBase ) );
 
-					var ilGenerator = DynamicMethod.GetILGenerator();
+					var ilGenerator = dynamicMethod.GetILGenerator();
 
 					MethodInfo addMethod = typeof( Dictionary<byte, object> ).GetMethod( "Add" ); // Add(Byte, Object): Void
 
@@ -259,8 +258,7 @@ namespace Garnorex.Photon.Packet
 					ilGenerator.Emit( System.Reflection.Emit.OpCodes.Stloc_0 );
 					foreach( var property in GetType().GetProperties() )
 					{
-						System.Attribute attr = System.Attribute.GetCustomAttribute( property, typeof( PacketParameterAttribute ) );
-						var param = attr as PacketParameterAttribute;
+						var param = System.Attribute.GetCustomAttribute( property, typeof( PacketParameterAttribute ) ) as PacketParameterAttribute;
 						if( null != param )
 						{
 							byte code = param.Code;
@@ -281,8 +279,8 @@ namespace Garnorex.Photon.Packet
 
 								ilGenerator.Emit( System.Reflection.Emit.OpCodes.Ldloc_0 );
 								// Ldc_I4_S takes a signed byte, so codes 128 to 255 are pushed as
-								// negative ints; for example 200 becomes -56 and reaches Add as a
-								// different byte key.
+								// negative ints; for example 200 becomes -56, which Add's byte
+								// parameter truncates back to 200.
 								ilGenerator.Emit( System.Reflection.Emit.OpCodes.Ldc_I4_S, code );
 								ilGenerator.Emit( System.Reflection.Emit.OpCodes.Ldarg_0 );
 								ilGenerator.Emit( System.Reflection.Emit.OpCodes.Castclass, GetType() );
@@ -351,7 +349,7 @@ namespace Garnorex.Photon.Packet
 					// 以下、固定コード
 					ilGenerator.Emit( System.Reflection.Emit.OpCodes.Ret );
 
-					getPacket = (Func<PacketBase,Dictionary<byte, object>>)DynamicMethod.CreateDelegate(typeof(Func<PacketBase, Dictionary<byte,object>>));
+					getPacket = (Func<PacketBase,Dictionary<byte, object>>)dynamicMethod.CreateDelegate(typeof(Func<PacketBase, Dictionary<byte,object>>));
 					lock( getPacketMethodList )
 					{
 						getPacketMethodList[ GetType() ] = getPacket;
