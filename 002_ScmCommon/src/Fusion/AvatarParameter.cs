@@ -83,8 +83,7 @@ namespace Scm.Common.Fusion
         {
             // Slot bonuses are added after the battle-level scaling, so equipment is never
             // multiplied by the offset.
-            int val = BaseHitPoint() + slotHitPoint;
-            return val;
+            return BaseHitPoint() + slotHitPoint;
         }
         /**
         * 最大値を求める際のATK
@@ -107,8 +106,7 @@ namespace Scm.Common.Fusion
         public int Attack()
         {
             // The slot value is a flat addition on top of the scaled base.
-            int val = BaseAttack() + slotAttack;
-            return val;
+            return BaseAttack() + slotAttack;
         }
         /**
         * 最大値を求める際のEXT
@@ -121,17 +119,14 @@ namespace Scm.Common.Fusion
             var mul = (decimal)battleLevelMaster.ParameterOffset / 100;
 
             // Rounded up like the other stats, so the result is at least the truncated product.
-            var val = (int)Math.Ceiling(fusion * mul);
-
-            return val;
+            return (int)Math.Ceiling(fusion * mul);
         }
         /**
         * 現在値を求める際のEXT
         */
         public int Extra()
         {
-            int val = BaseExtra() + slotExtra;
-            return val;
+            return BaseExtra() + slotExtra;
         }
         /**
         * 最大値を求める際のDEF
@@ -144,16 +139,14 @@ namespace Scm.Common.Fusion
             var mul = (decimal)battleLevelMaster.ParameterOffset / 100;
 
             // Rounded up like the other stats.
-            var val = (int)Math.Ceiling(fusion * mul);
-            return val;
+            return (int)Math.Ceiling(fusion * mul);
         }
         /**
         * 現在値を求める際のDEF
         */
         public int Defense()
         {
-            int val = BaseDefense() + slotDefense;
-            return val;
+            return BaseDefense() + slotDefense;
         }
     }
 }
