@@ -30,8 +30,8 @@ namespace Scm.Common.Master
 
 		public override bool ReadMasterData(string filePath)
 		{
-			ad = createMasterData();
-			ad.Clear();
+			masterData = createMasterData();
+			masterData.Clear();
 			// The per-character index is cleared before parsing so rows from a previous load never
 			// survive a reload.
 			charaIdMasterData.Clear();
@@ -46,7 +46,7 @@ namespace Scm.Common.Master
 					addMasterData(data);
 					try
 					{
-						ad.Add(data.ID, data);
+						masterData.Add(data.ID, data);
 					}
 					catch (ArgumentException e)
 					{

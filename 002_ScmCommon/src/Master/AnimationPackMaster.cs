@@ -39,8 +39,8 @@ namespace Scm.Common.Master
 		/// <returns></returns>
 		public override bool ReadMasterData(string filePath)
 		{
-			ad = createMasterData();
-			ad.Clear();
+			masterData = createMasterData();
+			masterData.Clear();
 			charaIdMasterData.Clear();
 			charaIdAndUpperCombineMasterData.Clear();
 			Dictionary<int, string[]> csvData;
@@ -55,7 +55,7 @@ namespace Scm.Common.Master
 				
 					try
 					{
-						ad.Add(data.ID, data);
+						masterData.Add(data.ID, data);
 					}
 					catch (ArgumentException e)
 					{

@@ -37,7 +37,7 @@ static readonly AvatarMaster instance = new AvatarMaster();
 
         public List<AvatarMasterData> GetAllMasterDataByCharacterId(int characterId)
         {
-            return _masterData.Values.Where(x => x.CharacterId == characterId).ToList();
+            return masterData.Values.Where(x => x.CharacterId == characterId).ToList();
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ static readonly AvatarMaster instance = new AvatarMaster();
 
             this.defaultCharacterAvatarIdList.Clear();
             this.defaultAvatarIdList.Clear();
-            foreach (KeyValuePair<int, AvatarMasterData> kv in _masterData)
+            foreach (KeyValuePair<int, AvatarMasterData> kv in masterData)
             {
                 int minAvatarId;
                 // Keeps the lowest key seen so far for each character, because dictionary

@@ -48,7 +48,7 @@ namespace Scm.Common.Master
             List<BattleFieldItemPointMasterData> mstList;
 
             // 戦場ごとのテーブルを作成する。
-            foreach (var mst in ad)
+            foreach (var mst in masterData)
             {
                 // Creates each field's list on first use. Rows are appended in the dictionary's
                 // enumeration order, not sorted.

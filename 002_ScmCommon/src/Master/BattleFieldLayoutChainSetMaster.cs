@@ -26,8 +26,8 @@ namespace Scm.Common.Master
 		{
 			// This table is keyed by layout ID rather than by the row's own ID, so each layout may
 			// have only one chain set.
-			ad = createMasterData();
-			ad.Clear();
+			masterData = createMasterData();
+			masterData.Clear();
 			
 			Dictionary<int, string[]> csvData;
 			if (Utility.ConvertCSVToDictionary(filePath, out csvData))
@@ -38,7 +38,7 @@ namespace Scm.Common.Master
 
 					try
 					{
-						ad.Add(data.BattleFieldLayoutID, data);
+						masterData.Add(data.BattleFieldLayoutID, data);
 					}
 					catch (ArgumentException e)
 					{
@@ -64,7 +64,7 @@ namespace Scm.Common.Master
 		{
 			// The table is keyed by layout ID, so this is a direct lookup; on a miss data is null
 			// and false is returned.
-			if (ad.TryGetValue(battleFieldLayoutId, out data))
+			if (masterData.TryGetValue(battleFieldLayoutId, out data))
 				return true;
 			else
 			{

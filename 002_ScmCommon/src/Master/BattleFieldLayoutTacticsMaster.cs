@@ -25,8 +25,8 @@ namespace Scm.Common.Master
 		public override bool ReadMasterData(string filePath)
 		{
 			// Keyed by layout ID like the chain-set master: one tactics row per layout.
-			ad = createMasterData();
-			ad.Clear();
+			masterData = createMasterData();
+			masterData.Clear();
 
 			Dictionary<int, string[]> csvData;
 			if (Utility.ConvertCSVToDictionary(filePath, out csvData))
@@ -37,7 +37,7 @@ namespace Scm.Common.Master
 					
 					try
 					{
-						ad.Add(data.BattleFieldLayoutID, data);
+						masterData.Add(data.BattleFieldLayoutID, data);
 					}
 					catch (ArgumentException e)
 					{
@@ -61,7 +61,7 @@ namespace Scm.Common.Master
 		public bool TryGetMasterDataByBattleFieldLayoutID(int battleFieldLayoutId, out BattleFieldLayoutTacticsMasterData data)
 		{
 			// Returns false with a null result when the layout has no tactics row.
-			if (ad.TryGetValue(battleFieldLayoutId, out data))
+			if (masterData.TryGetValue(battleFieldLayoutId, out data))
 				return true;
 			else
 			{

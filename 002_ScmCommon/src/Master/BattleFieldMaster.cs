@@ -36,7 +36,7 @@ namespace Scm.Common.Master
 			{
 				// A new list is built and sorted on every access, so callers may change it freely
 				// but should cache it in loops.
-				var mapMasterDataList = ad.Values.ToList();
+				var mapMasterDataList = masterData.Values.ToList();
 				mapMasterDataList.Sort(idDescending);
 				return mapMasterDataList;
 			}

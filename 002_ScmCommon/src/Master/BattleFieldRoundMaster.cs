@@ -27,12 +27,12 @@ namespace Scm.Common.Master
         {
             List<BattleFieldRoundMasterData> list;
 
-            if (ad != null)
+            if (masterData != null)
             {
                 list = new List<BattleFieldRoundMasterData>();
                 // Scans every row on each call and sorts by Round. The list is a new copy each
                 // time.
-                list.AddRange(ad.Where((x) => x.Value.BattleFieldID == fieldID).OrderBy((x) => x.Value.Round).Select((x) => x.Value));
+                list.AddRange(masterData.Where((x) => x.Value.BattleFieldID == fieldID).OrderBy((x) => x.Value.Round).Select((x) => x.Value));
                 return list;
             }
 

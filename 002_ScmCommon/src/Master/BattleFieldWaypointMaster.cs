@@ -31,8 +31,8 @@ namespace Scm.Common.Master
         {
             // Same flow as the base read but calls the constructor directly instead of using
             // reflection.
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
 
             Dictionary<int, string[]> dic;
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
@@ -42,7 +42,7 @@ namespace Scm.Common.Master
                     var data = new BattleFieldWaypointMasterData(mst);
                     try
                     {
-                        ad.Add(data.ID, data);
+                        masterData.Add(data.ID, data);
                     }
                     catch (ArgumentException e)
                     {
@@ -60,7 +60,7 @@ namespace Scm.Common.Master
 
         public override bool TryGetMasterData(int id, out BattleFieldWaypointMasterData data)
         {
-            if (ad != null && ad.TryGetValue(id, out data))
+            if (masterData != null && masterData.TryGetValue(id, out data))
             {
                 return true;
             }
@@ -73,12 +73,12 @@ namespace Scm.Common.Master
         {
             List<BattleFieldWaypointMasterData> list;
 
-            if (ad != null)
+            if (masterData != null)
             {
                 list = new List<BattleFieldWaypointMasterData>();
                 // Sorts waypoints by Index within a field; the result is a new list built on every
                 // call.
-                list.AddRange(ad.Where((x) => x.Value.BattleFieldID == fieldID).OrderBy((x) => x.Value.Index).Select((x) => x.Value));
+                list.AddRange(masterData.Where((x) => x.Value.BattleFieldID == fieldID).OrderBy((x) => x.Value.Index).Select((x) => x.Value));
                 return list;
             }
 

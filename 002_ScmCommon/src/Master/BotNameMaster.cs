@@ -47,7 +47,7 @@ namespace Scm.Common.Master
                 return false;
             }
 
-            _data = _masterData.Values.ToArray();
+            _data = masterData.Values.ToArray();
 
             // Shuffled once per load, so the order is random per load rather than per access.
             _data.Shuffle();

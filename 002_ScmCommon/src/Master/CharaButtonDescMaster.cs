@@ -47,7 +47,7 @@ static readonly CharaButtonDescMaster instance = new CharaButtonDescMaster();
                 return false;
 
             charaButtonDescTable.Clear();
-            foreach (var kv in _masterData)
+            foreach (var kv in masterData)
             {
                 // Uses the indexer, not Add, so with a repeated CharaButtonId the row met last
                 // wins, in dictionary order.

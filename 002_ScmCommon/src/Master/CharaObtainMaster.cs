@@ -122,7 +122,7 @@ namespace Scm.Common.Master
             List<int> orList = new List<int>();
             List<int> shopList = new List<int>();
 
-            foreach (var charaInfo in MasterData)
+            foreach (var charaInfo in masterData)
             {
                 // CharacterId must be unique across rows, because a duplicate makes Dictionary.Add
                 // throw ArgumentException.
@@ -138,7 +138,7 @@ namespace Scm.Common.Master
                         ++_initialCount;
                         initialList.Add(charaInfo.Value.CharacterId);
                         // orList interleaves InitialOrRandomize and Randomize ids in the order
-                        // MasterData yields them.
+                        // masterData yields them.
                         orList.Add(charaInfo.Value.CharacterId);
                         break;
                     case ObtainType.Randomize:

@@ -11,11 +11,11 @@ namespace Scm.Common.Master
 	public sealed class CharaSeSetMaster : ScmMaster<CharaSeSetMasterData>
 	{
 
-		private Dictionary<int, Dictionary<GroundType, Dictionary<SeCaseType, CharaSeSetMasterData>>> masterDataDic;
+		private Dictionary<int, Dictionary<GroundType, Dictionary<SeCaseType, CharaSeSetMasterData>>> charaIdMasterData;
 
 		private CharaSeSetMaster() : base()
 		{
-			masterDataDic = new Dictionary<int, Dictionary<GroundType, Dictionary<SeCaseType, CharaSeSetMasterData>>>();
+			charaIdMasterData = new Dictionary<int, Dictionary<GroundType, Dictionary<SeCaseType, CharaSeSetMasterData>>>();
 		}
 
 		private static readonly CharaSeSetMaster instance = new CharaSeSetMaster();
@@ -40,7 +40,7 @@ namespace Scm.Common.Master
 			// Only the nested index is filled by this read; masterData is replaced but stays
 			// empty, so ID lookups through the base class find nothing.
 			masterData = createMasterData();
-			masterDataDic.Clear();
+			charaIdMasterData.Clear();
 
 			Dictionary<int, string[]> stringArrayDic;
 			if (Utility.ConvertCSVToDictionary(filePath, out stringArrayDic))
@@ -53,10 +53,10 @@ namespace Scm.Common.Master
 					Dictionary<SeCaseType, CharaSeSetMasterData> seCaseTypeDataDic;
 					try
 					{
-						if (!masterDataDic.TryGetValue(data.CharacterID, out groundTypeDataDic))
+						if (!charaIdMasterData.TryGetValue(data.CharacterID, out groundTypeDataDic))
 						{
 							groundTypeDataDic = new Dictionary<GroundType, Dictionary<SeCaseType, CharaSeSetMasterData>>();
-							masterDataDic.Add(data.CharacterID, groundTypeDataDic);
+							charaIdMasterData.Add(data.CharacterID, groundTypeDataDic);
 						}
 						if (!groundTypeDataDic.TryGetValue(data.GroundType, out seCaseTypeDataDic))
 						{
@@ -85,7 +85,7 @@ namespace Scm.Common.Master
 		{
 			Dictionary<GroundType, Dictionary<SeCaseType, CharaSeSetMasterData>> groundTypeDataDic;
 			//キャラクターIdがあったら
-			if (masterDataDic.TryGetValue(characterId, out groundTypeDataDic))
+			if (charaIdMasterData.TryGetValue(characterId, out groundTypeDataDic))
 			{
 				Dictionary<SeCaseType, CharaSeSetMasterData> seCaseTypeDataDic;
 				//地面のタイプがあったら
@@ -109,7 +109,7 @@ namespace Scm.Common.Master
 		/// </summary>
 		public bool TryGetMasterData(int characterId, out Dictionary<GroundType, Dictionary<SeCaseType, CharaSeSetMasterData>> dic)
 		{
-			if (masterDataDic.TryGetValue(characterId, out dic))
+			if (charaIdMasterData.TryGetValue(characterId, out dic))
 			{
 				return true;
 			}

@@ -21,7 +21,7 @@ namespace Scm.Common.Master
             get
             {
                 // Each call builds a new array, in dictionary order rather than sorted order.
-                return _masterData.Keys.ToArray();
+                return masterData.Keys.ToArray();
             }
         }
 
@@ -234,7 +234,7 @@ namespace Scm.Common.Master
             if (!base.ReadMasterData(filePath))
                 return false;
 
-            _sortedDataList = _masterData.Values.ToArray();
+            _sortedDataList = masterData.Values.ToArray();
             // The sort order drives every index-based lookup above, so it has to run before
             // anything else reads the table.
             Array.Sort(_sortedDataList, (x, y) =>

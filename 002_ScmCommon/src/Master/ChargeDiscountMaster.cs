@@ -49,7 +49,7 @@ static ChargeDiscountMaster instance = new ChargeDiscountMaster();
 				return false;
 
             chargeDiscounts.Clear();
-			foreach (var kv in _masterData)
+			foreach (var kv in masterData)
 			{
 				// Add throws if two rows share a PaymentId, so payment IDs must be unique in the
 				// file.

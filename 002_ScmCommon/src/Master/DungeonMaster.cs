@@ -56,7 +56,7 @@ namespace Scm.Common.Master
                 return false;
 
             _dungeonList.Clear();
-            foreach (var kv in _masterData)
+            foreach (var kv in masterData)
             {
                 // Add throws on a repeated BattleFieldID, so each battlefield may appear in only
                 // one row.
@@ -69,7 +69,7 @@ namespace Scm.Common.Master
         public IEnumerable<DungeonMasterData> GetDungeonList()
         {
             // Returns the live value collection, which changes if the data is read again.
-            return _masterData.Values;
+            return masterData.Values;
         }
 
     }

@@ -36,7 +36,7 @@ static readonly GuideMaster instance = new GuideMaster();
         public List<GuideMasterData> GetAllData()
         {
             List<GuideMasterData> list = new List<GuideMasterData>();
-            list.AddRange(_masterData.Values);
+            list.AddRange(masterData.Values);
             return list;
         }
 

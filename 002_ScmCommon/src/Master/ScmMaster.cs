@@ -10,14 +10,7 @@ namespace Scm.Common.Master
     /// </summary>
     public abstract class ScmMaster<T> where T : IScmMasterData
     {
-        protected Dictionary<int, T> ad;
-        // The names under which the subclasses read and write the same table.
-        protected Dictionary<int, T> masterData { get { return ad; } set { ad = value; } }
-        protected Dictionary<int, T> _masterData { get { return ad; } set { ad = value; } }
-        protected Dictionary<int, T> MasterData { get { return ad; } set { ad = value; } }
-        protected Dictionary<int, T> masterDataDic { get { return ad; } set { ad = value; } }
-        protected Dictionary<int, T> masterDataDictionary { get { return ad; } set { ad = value; } }
-        protected Dictionary<int, T> dictionary { get { return ad; } set { ad = value; } }
+        protected Dictionary<int, T> masterData;
 
         public abstract string Filename { get; }
 
@@ -27,8 +20,8 @@ namespace Scm.Common.Master
         {
             // Replaces the dictionary before parsing, so a failed read still leaves the table
             // empty.
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
 
             Dictionary<int, string[]> dic;
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
@@ -40,7 +33,7 @@ namespace Scm.Common.Master
                     T data = (T)Activator.CreateInstance(typeof(T), new object[] { mst });
                     try
                     {
-                        ad.Add(data.ID, data);
+                        masterData.Add(data.ID, data);
                     }
                     catch (ArgumentException e)
                     {
@@ -59,7 +52,7 @@ namespace Scm.Common.Master
         public virtual bool TryGetMasterData(int id, out T data)
         {
             // Returns false before any read has run, when the dictionary is still null.
-            if (ad != null && ad.TryGetValue(id, out data))
+            if (masterData != null && masterData.TryGetValue(id, out data))
             {
                 return true;
             }

@@ -58,7 +58,7 @@ namespace Scm.Common.Master
 
                 // Groups every loaded row by SkillID; rows within a group keep the enumeration
                 // order of the base dictionary.
-                foreach (var data in dictionary.Values)
+                foreach (var data in masterData.Values)
                 {
                     List<SkillGravitySetMasterData> list;
                     if (gravitySet.TryGetValue(data.SkillID, out list))

@@ -33,13 +33,13 @@ static readonly WallpaperMaster instance = new WallpaperMaster();
         public List<WallpaperMasterData> GetAllMasterDataByCharacterId(int characterId)
         {
             // Scans every row on each call and returns an empty list for an unknown character.
-            return _masterData.Values.Where(x => x.CharacterId == characterId).ToList();
+            return masterData.Values.Where(x => x.CharacterId == characterId).ToList();
         }
 
         public IEnumerable<WallpaperMasterData> GetAllData()
         {
             // Returns the live value collection.
-            return _masterData.Values;
+            return masterData.Values;
         }
 
         /// <summary>

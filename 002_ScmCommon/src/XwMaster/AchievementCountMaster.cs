@@ -18,7 +18,7 @@ namespace Scm.Common.XwMaster
         public static AchievementCountMaster Instance { get { return instance; } }
 
         /// <summary>
-        /// Filled alongside MasterData in ReadMasterData; both are emptied first, so a reload never
+        /// Filled alongside masterData in ReadMasterData; both are emptied first, so a reload never
         /// mixes old and new rows.
         /// </summary>
         private readonly List<AchievementCountMasterData> list = new List<AchievementCountMasterData>();
@@ -39,8 +39,8 @@ namespace Scm.Common.XwMaster
         /// </summary>
         public override bool ReadMasterData(string filePath)
         {
-            MasterData = createMasterData();
-            MasterData.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             list.Clear();
 
             Dictionary<int, string[]> masterDataCSVDic;
@@ -53,7 +53,7 @@ namespace Scm.Common.XwMaster
                     {
                         // A duplicate ID throws here before the list add, so the list never holds
                         // a row the dictionary lacks.
-                        MasterData.Add(data.ID, data);
+                        masterData.Add(data.ID, data);
                         list.Add(data);
                     }
                     catch (ArgumentException e)

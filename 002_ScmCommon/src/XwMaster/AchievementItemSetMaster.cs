@@ -38,8 +38,8 @@ namespace Scm.Common.XwMaster
         /// </summary>
         public override bool ReadMasterData(string filePath)
         {
-            MasterData = createMasterData();
-            MasterData.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             masterDataListDic.Clear();
 
             Dictionary<int, string[]> masterDataCSVDic;
@@ -69,7 +69,7 @@ namespace Scm.Common.XwMaster
         private bool addMasterData(AchievementItemSetMasterData data)
         {
             // Runs first, so a duplicate ID throws before the row joins any group.
-            MasterData.Add(data.ID, data);
+            masterData.Add(data.ID, data);
             List<AchievementItemSetMasterData> masterDataList;
             // The first row for an achievement creates its group; later rows append in file order.
             if (!masterDataListDic.TryGetValue(data.AchievementId, out masterDataList))

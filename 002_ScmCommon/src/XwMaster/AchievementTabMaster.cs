@@ -37,7 +37,7 @@ namespace Scm.Common.XwMaster {
         /// <returns></returns>
         protected override System.Collections.Generic.Dictionary<int, AchievementTabMasterData> createMasterData() {
             // Starts from an empty dictionary; GetDisplayName only finds entries the base class
-            // adds to masterDataDictionary when loading the file.
+            // adds to masterData when loading the file.
             return new System.Collections.Generic.Dictionary<int, AchievementTabMasterData>();
         }
 
@@ -50,7 +50,7 @@ namespace Scm.Common.XwMaster {
             AchievementTabMasterData data;
             // Returns the empty string for an unknown id, so callers cannot tell a missing tab
             // from one whose display name is empty.
-            if (this.masterDataDictionary.TryGetValue(id, out data)) {
+            if (this.masterData.TryGetValue(id, out data)) {
                 return data.DisplayName;
             } else
                 return string.Empty;

@@ -63,8 +63,8 @@ namespace Scm.Common.XwMaster
         {
             // Only the distribution-code map is filled here. The ID table is recreated but no rows
             // are added to it.
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             // Cleared before parsing so a reload does not trip over codes from the previous load.
             this.appMarketDictionary.Clear();
             Dictionary<int, string[]> dic;

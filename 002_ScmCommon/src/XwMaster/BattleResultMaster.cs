@@ -64,7 +64,7 @@ namespace Scm.Common.XwMaster
             // A default-constructed entry is added under its own ID after the CSV rows. If the CSV
             // already holds that ID, Add throws ArgumentException.
             var data = new BattleResultMasterData();
-            ad.Add(data.ID, data);
+            masterData.Add(data.ID, data);
 
             return true;
         }

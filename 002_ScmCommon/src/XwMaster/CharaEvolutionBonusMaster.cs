@@ -46,8 +46,8 @@ namespace Scm.Common.XwMaster {
                 /// マスターデータ読み込み
                 /// </summary>
                 public override bool ReadMasterData(string filePath) {
-                        masterDataDic = createMasterData();		// メモリ削減のため都度生成する
-                        masterDataDic.Clear();
+                        masterData = createMasterData();		// メモリ削減のため都度生成する
+                        masterData.Clear();
                         // The list is cleared together with the dictionary so that a reload starts
                         // from empty.
                         masterDataList.Clear();
@@ -63,7 +63,7 @@ namespace Scm.Common.XwMaster {
                                                         new CharaEvolutionBonusMasterData(values);
                                                 // A duplicate ID throws ArgumentException here,
                                                 // which is rethrown with a shared message.
-                                                masterDataDic.Add(data.ID, data);
+                                                masterData.Add(data.ID, data);
                                                 masterDataList.Add(data);
                                                 probability += data.Probability;
                                         }

@@ -17,7 +17,7 @@ namespace Scm.Common.XwMaster {
                 public override string Filename { get { return "xw_character_evolution_materials.csv"; } }
 
                 // 有効なマスターデータの二次元リスト.
-                private Dictionary<int, Dictionary<int, List<CharaEvolutionMaterialMasterData>>> masterDataDic =
+                private Dictionary<int, Dictionary<int, List<CharaEvolutionMaterialMasterData>>> characterRankListDic =
                         new Dictionary<int, Dictionary<int, List<CharaEvolutionMaterialMasterData>>>();
 
                 /// <summary>
@@ -53,9 +53,9 @@ namespace Scm.Common.XwMaster {
                 /// マスターデータ読み込み
                 /// </summary>
                 public override bool ReadMasterData(string filePath) {
-                        base.masterDataDic = createMasterData();		// メモリ削減のため都度生成する
-                        base.masterDataDic.Clear();
-                        this.masterDataDic.Clear();
+                        base.masterData = createMasterData();		// メモリ削減のため都度生成する
+                        base.masterData.Clear();
+                        this.characterRankListDic.Clear();
                         this.rankDic.Clear();
 
                         Dictionary<int, string[]> csvDic;	// CSV 読み込み用データ
@@ -66,7 +66,7 @@ namespace Scm.Common.XwMaster {
                                 foreach (string[] values in csvDic.Values) {
                                         data = new CharaEvolutionMaterialMasterData(values);
                                         try {
-                                                base.masterDataDic.Add(data.ID, data);
+                                                base.masterData.Add(data.ID, data);
 
                                                 // The row is also added to the character and rank
                                                 // lists. A duplicate ID has already thrown before
@@ -90,9 +90,9 @@ namespace Scm.Common.XwMaster {
                 /// </summary>
                 private void addMasterData(CharaEvolutionMaterialMasterData data) {
                         Dictionary<int, List<CharaEvolutionMaterialMasterData>> characterDic;
-                        if (!masterDataDic.TryGetValue(data.CharacterMasterId, out characterDic)) {
+                        if (!characterRankListDic.TryGetValue(data.CharacterMasterId, out characterDic)) {
                                 characterDic = new Dictionary<int, List<CharaEvolutionMaterialMasterData>>();
-                                masterDataDic.Add(data.CharacterMasterId, characterDic);
+                                characterRankListDic.Add(data.CharacterMasterId, characterDic);
                         }
                         
                         List<CharaEvolutionMaterialMasterData> list;
@@ -116,7 +116,7 @@ namespace Scm.Common.XwMaster {
                 // リストを返しつつ、データがあったか返す
                 public bool TryGetMasterDataList(int characterMasterId, int rank, out List<CharaEvolutionMaterialMasterData> list) {
                         Dictionary<int, List<CharaEvolutionMaterialMasterData>> characterDic;
-                        if (masterDataDic.TryGetValue(characterMasterId, out characterDic)) {
+                        if (characterRankListDic.TryGetValue(characterMasterId, out characterDic)) {
                                 return characterDic.TryGetValue(rank, out list);
                         } else {
                                 list = new List<CharaEvolutionMaterialMasterData>();

@@ -19,7 +19,7 @@ namespace Scm.Common.XwMaster {
                 /// <summary>
                 /// ランクをキーにしたマスターデータ
                 /// </summary>
-                private Dictionary<int, CharaEvolutionPriceMasterData> masterDataDic =
+                private Dictionary<int, CharaEvolutionPriceMasterData> rankDic =
                         new Dictionary<int, CharaEvolutionPriceMasterData>();
 
                 //--------------------------------------------------
@@ -49,11 +49,11 @@ namespace Scm.Common.XwMaster {
                 /// マスターデータ読み込み
                 /// </summary>
                 public override bool ReadMasterData(string filePath) {
-                        base.masterDataDic = createMasterData();		// メモリ削減のため都度生成する
-                        base.masterDataDic.Clear();
+                        base.masterData = createMasterData();		// メモリ削減のため都度生成する
+                        base.masterData.Clear();
                         // Both indexes are reset together, so a lookup by ID and a lookup by Rank
                         // come from the same load.
-                        this.masterDataDic.Clear();
+                        this.rankDic.Clear();
 
                         Dictionary<int, string[]> csvDic;	// CSV 読み込み用データ
                         if (Utility.ConvertCSVToDictionary(filePath, out csvDic)) {
@@ -64,8 +64,8 @@ namespace Scm.Common.XwMaster {
                                                 // Both an ID and a Rank must be unique. A failed
                                                 // Rank add leaves this row's ID already in the base
                                                 // dictionary before the exception is thrown.
-                                                base.masterDataDic.Add(data.ID, data);
-                                                this.masterDataDic.Add(data.Rank, data);  // ランクをキーに.
+                                                base.masterData.Add(data.ID, data);
+                                                this.rankDic.Add(data.Rank, data);  // ランクをキーに.
                                         }
                                         catch (ArgumentException e)	// データの重複登録.
                                         {
@@ -80,7 +80,7 @@ namespace Scm.Common.XwMaster {
 
                 public bool TryGetMasterDataByRank(int rank, out CharaEvolutionPriceMasterData data) {
                         // This returns false and a null data when no row has that rank.
-                        return this.masterDataDic.TryGetValue(rank, out data);
+                        return this.rankDic.TryGetValue(rank, out data);
                 }
         }
 }

@@ -43,8 +43,8 @@ namespace Scm.Common.XwMaster {
                 /// マスターデータ読み込み
                 /// </summary>
                 public override bool ReadMasterData(string filePath) {
-                        masterDataDic = createMasterData();		// メモリ削減のため都度生成する
-                        masterDataDic.Clear();
+                        masterData = createMasterData();		// メモリ削減のため都度生成する
+                        masterData.Clear();
                         // The list is rebuilt together with the dictionary so that a reload leaves
                         // no stale rows behind.
                         masterDataList.Clear();
@@ -60,7 +60,7 @@ namespace Scm.Common.XwMaster {
                                                         new CharaInitSlotMasterData(values);
                                                 // A duplicate ID throws ArgumentException here,
                                                 // which is rethrown with a single shared message.
-                                                masterDataDic.Add(data.ID, data);
+                                                masterData.Add(data.ID, data);
                                                 masterDataList.Add(data);
                                                 probability += data.Probability;
                                         }

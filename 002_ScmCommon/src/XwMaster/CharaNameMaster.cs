@@ -37,8 +37,8 @@ namespace Scm.Common.XwMaster
         /// </summary>
         public override bool ReadMasterData(string filePath)
         {
-            MasterData = createMasterData();
-            MasterData.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             charaIdDic.Clear();
             Dictionary<int, string[]> masterDataCSVDic;
             if (Utility.ConvertCSVToDictionary(filePath, out masterDataCSVDic))
@@ -66,9 +66,9 @@ namespace Scm.Common.XwMaster
         }
         private void addMasterData(CharaNameMasterData data)
         {
-            // A duplicate CharacterId throws after this add, leaving that row in MasterData but
+            // A duplicate CharacterId throws after this add, leaving that row in masterData but
             // out of the character index.
-            MasterData.Add(data.ID, data);
+            masterData.Add(data.ID, data);
             charaIdDic.Add(data.CharacterId, data);
         }
 

@@ -28,7 +28,7 @@ namespace Scm.Common.XwMaster
         /// <summary>
         /// マスタデータ辞書
         /// </summary>
-        private Dictionary<int, Dictionary<int, CharaPowerupExperienceMasterData>> masterDataDic =
+        private Dictionary<int, Dictionary<int, CharaPowerupExperienceMasterData>> rankLevelDic =
             new Dictionary<int, Dictionary<int, CharaPowerupExperienceMasterData>>();
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Scm.Common.XwMaster
             // Both the flat dictionary and the rank-to-level table are reset before reading.
             masterData = createMasterData();
             masterData.Clear();
-            masterDataDic.Clear();
+            rankLevelDic.Clear();
 
             // 読み込み
             Dictionary<int, string[]> dic;
@@ -96,10 +96,10 @@ namespace Scm.Common.XwMaster
         {
             Dictionary<int, CharaPowerupExperienceMasterData> dic;
             // Creates the inner level table on the first row seen for a rank.
-            if (!masterDataDic.TryGetValue(data.Rank, out dic))
+            if (!rankLevelDic.TryGetValue(data.Rank, out dic))
             {
                 dic = new Dictionary<int, CharaPowerupExperienceMasterData>();
-                masterDataDic.Add(data.Rank, dic);
+                rankLevelDic.Add(data.Rank, dic);
             }
             // Throws ArgumentException if this rank already has the same level.
             dic.Add(data.PowerupLevel, data);
@@ -112,7 +112,7 @@ namespace Scm.Common.XwMaster
         {
             Dictionary<int, CharaPowerupExperienceMasterData> dic;
             // Returns false when either the rank or the level is missing.
-            if (masterDataDic.TryGetValue(rank, out dic))
+            if (rankLevelDic.TryGetValue(rank, out dic))
             {
                 if (dic.TryGetValue(powerupLevel, out data))
                 {

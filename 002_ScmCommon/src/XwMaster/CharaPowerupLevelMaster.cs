@@ -37,7 +37,7 @@ namespace Scm.Common.XwMaster
         /// <summary>
         /// マスタデータ辞書
         /// </summary>
-        private Dictionary<int, Dictionary<int, CharaPowerupLevelMasterData>> masterDataDic =
+        private Dictionary<int, Dictionary<int, CharaPowerupLevelMasterData>> rankLevelDic =
             new Dictionary<int, Dictionary<int, CharaPowerupLevelMasterData>>();
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Scm.Common.XwMaster
             // All three tables, including the per-rank maximum, are cleared before reading.
             masterData = createMasterData();
             masterData.Clear();
-            masterDataDic.Clear();
+            rankLevelDic.Clear();
             maxLevelDic.Clear();
 
             // 読み込み
@@ -88,7 +88,7 @@ namespace Scm.Common.XwMaster
                     }
                 }
 
-                // masterData itself is left empty. Rows are kept only in masterDataDic and
+                // masterData itself is left empty. Rows are kept only in rankLevelDic and
                 // maxLevelDic.
                 return true;
             }
@@ -105,10 +105,10 @@ namespace Scm.Common.XwMaster
         private void addMasterData(CharaPowerupLevelMasterData data)
         {
             Dictionary<int, CharaPowerupLevelMasterData> dic;
-            if (!masterDataDic.TryGetValue(data.Rank, out dic))
+            if (!rankLevelDic.TryGetValue(data.Rank, out dic))
             {
                 dic = new Dictionary<int, CharaPowerupLevelMasterData>();
-                masterDataDic.Add(data.Rank, dic);
+                rankLevelDic.Add(data.Rank, dic);
             }
             // This Add runs before the maximum is updated, so a duplicate level throws before it
             // can affect maxLevelDic.
@@ -138,7 +138,7 @@ namespace Scm.Common.XwMaster
         {
             Dictionary<int, CharaPowerupLevelMasterData> dic;
             // A match needs both the rank and that exact level to be present.
-            if (masterDataDic.TryGetValue(rank, out dic))
+            if (rankLevelDic.TryGetValue(rank, out dic))
             {
                 if (dic.TryGetValue(powerupLevel, out data))
                 {

@@ -28,7 +28,7 @@ namespace Scm.Common.XwMaster
         /// <summary>
         /// マスタデータ辞書
         /// </summary>
-        private Dictionary<int, Dictionary<int, CharaPowerupPriceMasterData>> masterDataDic =
+        private Dictionary<int, Dictionary<int, CharaPowerupPriceMasterData>> rankLevelDic =
             new Dictionary<int, Dictionary<int, CharaPowerupPriceMasterData>>();
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Scm.Common.XwMaster
             // Both tables are reset, so rows from a previous load never survive a reload.
             masterData = createMasterData();
             masterData.Clear();
-            masterDataDic.Clear();
+            rankLevelDic.Clear();
 
             // 読み込み
             Dictionary<int, string[]> dic;
@@ -95,10 +95,10 @@ namespace Scm.Common.XwMaster
         {
             Dictionary<int, CharaPowerupPriceMasterData> dic;
             // The inner dictionary for a rank is created lazily on that rank's first row.
-            if (!masterDataDic.TryGetValue(data.Rank, out dic))
+            if (!rankLevelDic.TryGetValue(data.Rank, out dic))
             {
                 dic = new Dictionary<int, CharaPowerupPriceMasterData>();
-                masterDataDic.Add(data.Rank, dic);
+                rankLevelDic.Add(data.Rank, dic);
             }
             // A level that repeats within a rank throws ArgumentException here.
             dic.Add(data.PowerupLevel, data);
@@ -112,7 +112,7 @@ namespace Scm.Common.XwMaster
             Dictionary<int, CharaPowerupPriceMasterData> dic;
             // Both keys must exist for a match. Otherwise data is set to its default and false is
             // returned.
-            if (masterDataDic.TryGetValue(rank, out dic))
+            if (rankLevelDic.TryGetValue(rank, out dic))
             {
                 if (dic.TryGetValue(powerupLevel, out data))
                 {

@@ -41,8 +41,8 @@ namespace Scm.Common.XwMaster
         {
             // The base dictionary is replaced but never filled here, so rows live only in the
             // nested cache below.
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
 
             // Cleared before reading so a reload does not keep ranks from an earlier file; the
             // clear runs even when the read later fails.

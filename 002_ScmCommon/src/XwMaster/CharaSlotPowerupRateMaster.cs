@@ -41,8 +41,8 @@ namespace Scm.Common.XwMaster {
                 /// マスターデータ読み込み
                 /// </summary>
                 public override bool ReadMasterData(string filePath) {
-                        masterDataDic = createMasterData();		// メモリ削減のため都度生成する
-                        masterDataDic.Clear();
+                        masterData = createMasterData();		// メモリ削減のため都度生成する
+                        masterData.Clear();
 
                         System.Collections.Generic.Dictionary<int, string[]> csvDic;	// CSV 読み込み用データ
 
@@ -53,7 +53,7 @@ namespace Scm.Common.XwMaster {
                                         try {
                                                 // Each rank may appear only once. A repeated rank
                                                 // throws and stops the load.
-                                                this.masterDataDic.Add(data.Rank, data);  // ランクをキーに.
+                                                this.masterData.Add(data.Rank, data);  // ランクをキーに.
                                         }
                                         catch (ArgumentException e)	// データの重複登録.
                                         {

@@ -55,8 +55,8 @@ namespace Scm.Common.XwMaster {
                 /// マスターデータ読み込み
                 /// </summary>
                 public override bool ReadMasterData(string filePath) {
-                        masterDataDic = createMasterData();		// メモリ削減のため都度生成する
-                        masterDataDic.Clear();
+                        masterData = createMasterData();		// メモリ削減のため都度生成する
+                        masterData.Clear();
                         // Both lists are cleared along with the dictionary, so a reload never
                         // mixes rows from an earlier file.
                         permyriadList.Clear();
@@ -76,7 +76,7 @@ namespace Scm.Common.XwMaster {
                                                 // A duplicate ID throws ArgumentException here,
                                                 // which is rethrown below with the inner exception
                                                 // attached.
-                                                masterDataDic.Add(data.ID, data);
+                                                masterData.Add(data.ID, data);
                                                 permyriadList.Add(data);
                                                 synchroBonusList.Add(data);
                                                 probability += data.Probability;

@@ -30,7 +30,7 @@ namespace Scm.Common.XwMaster {
                 /// <summary>
                 /// ランクごとのマスターデータ
                 /// </summary>
-                private Dictionary<int, CharaSynchroPriceMasterData> masterDataDic =
+                private Dictionary<int, CharaSynchroPriceMasterData> rankDic =
                         new Dictionary<int, CharaSynchroPriceMasterData>();
 
                 //--------------------------------------------------
@@ -48,11 +48,11 @@ namespace Scm.Common.XwMaster {
                 /// マスターデータ読み込み
                 /// </summary>
                 public override bool ReadMasterData(string filePath) {
-                        base.masterDataDic = createMasterData();		// メモリ削減のため都度生成する
-                        base.masterDataDic.Clear();
+                        base.masterData = createMasterData();		// メモリ削減のため都度生成する
+                        base.masterData.Clear();
                         // Both dictionaries are reset before a load, so that lookups by ID and by
                         // Rank always describe the same file.
-                        this.masterDataDic.Clear();
+                        this.rankDic.Clear();
 
                         Dictionary<int, string[]> csvDic;	// CSV 読み込み用データ
                         if (Utility.ConvertCSVToDictionary(filePath, out csvDic)) {
@@ -65,8 +65,8 @@ namespace Scm.Common.XwMaster {
                                                 // add fails, this row's ID has already been added to
                                                 // the base dictionary before the exception is
                                                 // thrown.
-                                                base.masterDataDic.Add(data.ID, data);
-                                                this.masterDataDic.Add(data.Rank, data);
+                                                base.masterData.Add(data.ID, data);
+                                                this.rankDic.Add(data.Rank, data);
                                         }
                                         catch (ArgumentException e) {// データの重複登録.
                                                 throw new System.ArgumentException
@@ -83,7 +83,7 @@ namespace Scm.Common.XwMaster {
                 /// </summary>
                 public bool TryGetMasterDataByRank(int rank, out CharaSynchroPriceMasterData data) {
                         // This returns false and a null data when no row has that rank.
-                        return this.masterDataDic.TryGetValue(rank, out data);
+                        return this.rankDic.TryGetValue(rank, out data);
                 }
         }
 }

@@ -35,8 +35,8 @@ namespace Scm.Common.XwMaster
 
         public override bool ReadMasterData(string filePath)
         {
-            MasterData = createMasterData();
-            MasterData.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             masterDataList.Clear();
 
             Dictionary<int, string[]> masterDataCSVDic;
@@ -47,7 +47,7 @@ namespace Scm.Common.XwMaster
                     var data = new CharaSynchroRestrictionMasterData(itemDefinitionMasterDataCSV);
                     try
                     {
-                        MasterData.Add(data.ID, data);
+                        masterData.Add(data.ID, data);
                         masterDataList.Add(data);
                     }
                     catch (ArgumentException e)

@@ -65,8 +65,8 @@ namespace Scm.Common.XwMaster
         {
             // Only the name-to-value map is filled here. The ID table is recreated but no rows are
             // added to it.
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             // Cleared before parsing so a reload does not trip over names from the previous load.
             this.settingDictionary.Clear();
             Dictionary<int, string[]> dic;

@@ -34,7 +34,7 @@ namespace Scm.Common.XwMaster
         /// </summary>
         public bool IsValidId(int id)
         {
-            return ad.ContainsKey(id);
+            return masterData.ContainsKey(id);
         }
     }
 }

@@ -36,8 +36,8 @@ namespace Scm.Common.XwMaster
         /** Read master data from csv file into memory. */
         public override bool ReadMasterData(string filePath)
         {
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             groupedDic.Clear();
 
             Dictionary<int, string[]> values;
@@ -77,7 +77,7 @@ namespace Scm.Common.XwMaster
                 return;
             }
 
-            ad.Add(data.ID, data);
+            masterData.Add(data.ID, data);
 
             List<LoginBonusMasterData> list;
             if (!groupedDic.TryGetValue(data.GroupId, out list))

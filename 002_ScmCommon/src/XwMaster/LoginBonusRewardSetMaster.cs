@@ -34,8 +34,8 @@ namespace Scm.Common.XwMaster
         /** Read master data from csv file into memory. */
         public override bool ReadMasterData(string filePath)
         {
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             loginBonusIdDic.Clear();
 
             Dictionary<int, string[]> values;
@@ -73,7 +73,7 @@ namespace Scm.Common.XwMaster
 
         private void addMasterData(LoginBonusRewardSetMasterData data)
         {
-            ad.Add(data.ID, data);
+            masterData.Add(data.ID, data);
 
             List<LoginBonusRewardSetMasterData> list;
             if (!loginBonusIdDic.TryGetValue(data.LoginBonusId, out list))

@@ -35,8 +35,8 @@ namespace Scm.Common.XwMaster
         /** Read master data from csv file into memory. */
         public override bool ReadMasterData(string filePath)
         {
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
 
             // Cleared before reading so a reload does not hit duplicate character ID errors from
             // earlier rows.
@@ -69,7 +69,7 @@ namespace Scm.Common.XwMaster
 
         private void addMasterData(ObjectNameMasterData data)
         {
-            ad.Add(data.ID, data);
+            masterData.Add(data.ID, data);
             // Keyed by CharacterId, so each character can have only one name row.
             objIdDic.Add(data.CharacterId, data);
         }

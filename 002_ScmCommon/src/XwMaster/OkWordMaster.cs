@@ -40,9 +40,9 @@ namespace Scm.Common.XwMaster
             {
                 // Rebuilt only when the read succeeds; after a failure the words from the last
                 // good read stay. Word order follows the dictionary's enumeration.
-                words = new string[ad.Count];
+                words = new string[masterData.Count];
                 int i = 0;
-                foreach (var item in ad.Values)
+                foreach (var item in masterData.Values)
                 {
                     words[i] = item.Name;
                     i++;

@@ -64,8 +64,8 @@ namespace Scm.Common.XwMaster
         {
             // Each read starts from a fresh ID table, so rows from an earlier load are dropped
             // from it.
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             rewardBattleResultDic.Clear();
             Dictionary<int, string[]> dic;
             // If the CSV cannot be converted, this returns false and leaves the ID table empty.
@@ -100,7 +100,7 @@ namespace Scm.Common.XwMaster
         {
             // The ID is added first, so a duplicate ID throws before the result-to-group map is
             // touched.
-            ad.Add(data.ID, data);
+            masterData.Add(data.ID, data);
 
             // 報酬バトル結果とアイテムグループの紐づけ用辞書データ更新
             List<int> itemGroupList;

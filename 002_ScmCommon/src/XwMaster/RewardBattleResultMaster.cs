@@ -64,8 +64,8 @@ namespace Scm.Common.XwMaster
         /// <result>読込成功ならtrue</result>
         public override bool ReadMasterData(string filePath)
         {
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             categorizedDic.Clear();
             Dictionary<int, string[]> dic;
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
@@ -97,7 +97,7 @@ namespace Scm.Common.XwMaster
         {
             // The ID is added first, so a duplicate ID throws before the categorized tables
             // change.
-            ad.Add(data.ID, data);
+            masterData.Add(data.ID, data);
 
             Dictionary<BattleResult, Dictionary<BattleRank, RewardBattleResultMasterData>> subDic;
 

@@ -37,8 +37,8 @@ namespace Scm.Common.XwMaster
         /** Read master data from csv file into memory. */
         public override bool ReadMasterData(string filePath)
         {
-            ad = createMasterData();
-            ad.Clear();
+            masterData = createMasterData();
+            masterData.Clear();
             rewardItemGroupDic.Clear();
 
             Dictionary<int, string[]> values;
@@ -90,7 +90,7 @@ namespace Scm.Common.XwMaster
         {
             try
             {
-                ad.Add(data.ID, data);
+                masterData.Add(data.ID, data);
             }
             catch (ArgumentException e)
             {

@@ -5,7 +5,7 @@ using Scm.Common.Master;
 namespace Scm.Common.XwMaster
 {
     /// <summary>
-    /// Rows are kept in this class's own masterData rather than the base table. Both reading and
+    /// Rows are kept in this class's own ticketDic rather than the base table. Both reading and
     /// TryGetMasterData are overridden to use it.
     /// </summary>
     public sealed class ShopTicketMaster : ScmMaster<ShopTicketMasterData>
@@ -21,7 +21,7 @@ namespace Scm.Common.XwMaster
         /// マスターデータ
         /// 肥大化してしまうための処置
         /// </summary>
-        private Dictionary<int, ShopTicketMasterData> masterData = new Dictionary<int, ShopTicketMasterData>();
+        private Dictionary<int, ShopTicketMasterData> ticketDic = new Dictionary<int, ShopTicketMasterData>();
 
         #endregion
 
@@ -76,8 +76,8 @@ namespace Scm.Common.XwMaster
         public override bool ReadMasterData(string filePath)
         {
             // Each read replaces the ticket table, so rows from an earlier load are dropped.
-            masterData = createMasterData();
-            masterData.Clear();
+            ticketDic = createMasterData();
+            ticketDic.Clear();
 
 
             Dictionary<int, string[]> dic;
@@ -91,7 +91,7 @@ namespace Scm.Common.XwMaster
                     {
                         // Ticket IDs must be unique. A repeat throws, with the ID appended to the
                         // message.
-                        masterData.Add(data.ID, data);
+                        ticketDic.Add(data.ID, data);
                     }
                     catch (ArgumentException e)
                     {
@@ -114,9 +114,9 @@ namespace Scm.Common.XwMaster
         /// <returns>true:成功、false:失敗</returns>
         public override bool TryGetMasterData(int id, out ShopTicketMasterData data)
         {
-            // Lookups go only to masterData, never the base table, so tickets are found only after
+            // Lookups go only to ticketDic, never the base table, so tickets are found only after
             // this class's ReadMasterData has run.
-            if (masterData.TryGetValue(id, out data))
+            if (ticketDic.TryGetValue(id, out data))
             {
                 return true;
             }
