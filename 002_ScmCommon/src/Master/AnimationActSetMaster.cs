@@ -65,13 +65,13 @@ namespace Scm.Common.Master
 		{
 			try
 			{
-				Dictionary<int, AnimationActSetMasterData> temp;
-				if (!charaIdMasterData.TryGetValue(data.CharacterID, out temp))
+				Dictionary<int, AnimationActSetMasterData> characterData;
+				if (!charaIdMasterData.TryGetValue(data.CharacterID, out characterData))
 				{
-					temp = new Dictionary<int, AnimationActSetMasterData>();
-					charaIdMasterData.Add(data.CharacterID, temp);
+					characterData = new Dictionary<int, AnimationActSetMasterData>();
+					charaIdMasterData.Add(data.CharacterID, characterData);
 				}
-				temp.Add(data.ID, data);
+				characterData.Add(data.ID, data);
 			}
 			catch (ArgumentException e)
 			{

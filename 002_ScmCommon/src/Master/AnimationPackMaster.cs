@@ -49,8 +49,9 @@ namespace Scm.Common.Master
 				foreach (string[] strs in csvData.Values)
 				{
 					AnimationPackMasterData data = new AnimationPackMasterData(strs);
-					// The per-character maps are built before the flat table is checked, so a row
-					// with a duplicate ID is already indexed when the throw happens.
+					// The per-character maps are built before the flat table is checked; a duplicate ID
+					// under another character is already indexed when the throw happens, one under
+					// the same character was skipped.
 					AddMapData(data);
 				
 					try
@@ -82,12 +83,12 @@ namespace Scm.Common.Master
 				{
 					charaIdMasterData.Add(data.CharacterID, new Dictionary<int, AnimationPackMasterData>());
 				}
-				Dictionary<int, AnimationPackMasterData> tempData;
-				if (charaIdMasterData.TryGetValue(data.CharacterID, out tempData))
+				Dictionary<int, AnimationPackMasterData> characterData;
+				if (charaIdMasterData.TryGetValue(data.CharacterID, out characterData))
 				{
-					if (!tempData.ContainsKey(data.ID))
+					if (!characterData.ContainsKey(data.ID))
 					{
-						tempData.Add(data.ID, data);
+						characterData.Add(data.ID, data);
 					}
 				}
 
@@ -99,11 +100,11 @@ namespace Scm.Common.Master
 					{
 						charaIdAndUpperCombineMasterData.Add(data.CharacterID, new Dictionary<int, AnimationPackMasterData>());
 					}
-					if (charaIdAndUpperCombineMasterData.TryGetValue(data.CharacterID, out tempData))
+					if (charaIdAndUpperCombineMasterData.TryGetValue(data.CharacterID, out characterData))
 					{
-						if (!tempData.ContainsKey(data.ID))
+						if (!characterData.ContainsKey(data.ID))
 						{
-							tempData.Add(data.ID, data);
+							characterData.Add(data.ID, data);
 						}
 					}
 				}

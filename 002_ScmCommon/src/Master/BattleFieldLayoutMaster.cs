@@ -54,8 +54,9 @@ namespace Scm.Common.Master
                         continue;
                     }
 
-                    // The row enters the battlefield grouping before the duplicate-ID check, so a
-                    // duplicate ID is still placed in its group when masterData.Add throws.
+                    // The row enters the battlefield grouping before the duplicate-ID check, so when
+                    // masterData.Add throws, a duplicate ID from another battlefield is already in
+                    // its group; one from the same battlefield was skipped there.
                     AddMapData(data);
 
                     try

@@ -60,8 +60,7 @@ namespace Scm.Common.Master
             remainingTimeMasterData.Clear();
             elapsedTimeMasterData.Clear();
 
-            var result = base.ReadMasterData(filePath);
-            if (result)
+            if (base.ReadMasterData(filePath))
             {
                 foreach (var data in masterData.Values)
                 {

@@ -73,12 +73,12 @@ namespace Scm.Common.Master
 		{
 			get
 			{
-				string info;
-				if( !multiLanguageDicRedMessage.TryGetValue( Utility.Language, out info ) )
+				string message;
+				if( !multiLanguageDicRedMessage.TryGetValue( Utility.Language, out message ) )
 				{
-					info = multiLanguageDicRedMessage[ Language.ChineseSimplified ];
+					message = multiLanguageDicRedMessage[ Language.ChineseSimplified ];
 				}
-				return info;
+				return message;
 			}
 		}
 

@@ -95,9 +95,7 @@ namespace Scm.Common.Master
                 return 0;
             }
 
-            int index = Array.IndexOf(_sortedDataList, data);
-            int prevExp = GetPrevExp(index);
-            return prevExp;
+            return GetPrevExp(Array.IndexOf(_sortedDataList, data));
         }
 
         private Dictionary<int, int> _starIdList = new Dictionary<int, int>();
@@ -161,16 +159,16 @@ namespace Scm.Common.Master
                 // 現レベルになるまで戻る
                 for (int i = 0; i < _sortedDataList.Length; ++i)
                 {
-                    var d = _sortedDataList[i];
-                    if (d.NextExp == 0)
+                    var step = _sortedDataList[i];
+                    if (step.NextExp == 0)
                         continue;
 
-                    level = d.Level;
-                    starId = d.ID;
+                    level = step.Level;
+                    starId = step.ID;
 
                     // Stops at the first step whose threshold the total is under. Past all
                     // thresholds, the last step that has one is kept.
-                    if (exp < d.NextExp)
+                    if (exp < step.NextExp)
                         break;
                 }
 
@@ -246,14 +244,14 @@ namespace Scm.Common.Master
             });
 
             _starIdList.Clear();
-            foreach (var a in _sortedDataList)
+            foreach (var starData in _sortedDataList)
             {
                 // The array is sorted, so the first ID seen for each star is the one at the lowest
                 // level.
-                if (_starIdList.ContainsKey(a.Star))
+                if (_starIdList.ContainsKey(starData.Star))
                     continue;
 
-                _starIdList[a.Star] = a.ID;
+                _starIdList[starData.Star] = starData.ID;
             }
 
             return true;

@@ -67,14 +67,14 @@ namespace Scm.Common.Master
             {
                 foreach (string[] record in datas.Values)
                 {
-                    var v = new ComboPraiseMasterData(record);
+                    var data = new ComboPraiseMasterData(record);
                     try
                     {
                         // Adding by ID first means a duplicate ID throws before the Combo index is
                         // touched, but a duplicate Combo throws after masterData already holds the
                         // row.
-                        masterData.Add(v.ID, v);
-                        this.praiseMasterData.Add(v.Combo, v);
+                        masterData.Add(data.ID, data);
+                        this.praiseMasterData.Add(data.Combo, data);
                     }
                     catch (System.ArgumentException e)
                     {
@@ -82,7 +82,7 @@ namespace Scm.Common.Master
                         // shows only the ID.
                         throw new System.ArgumentException(
                             typeof(ComboPraiseMasterData) + "Key overlaps."
-                            + v.ID, e);
+                            + data.ID, e);
                     }
                 }// next
                 return true;

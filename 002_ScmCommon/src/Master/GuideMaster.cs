@@ -42,9 +42,7 @@ static readonly GuideMaster instance = new GuideMaster();
 
         public override bool ReadMasterData(string filePath)
         {
-            bool result = base.ReadMasterData(filePath);
-
-            return result;
+            return base.ReadMasterData(filePath);
         }
 
     }

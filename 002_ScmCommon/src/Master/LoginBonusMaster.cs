@@ -52,12 +52,12 @@ namespace Scm.Common.Master
 
         public LoginBonusMasterData GetByProgress(int progress)
         {
-            LoginBonusMasterData d;
+            LoginBonusMasterData data;
 
             // An unknown day gives null.
-            this._lookupTable.TryGetValue(progress, out d);
+            this._lookupTable.TryGetValue(progress, out data);
 
-            return d;
+            return data;
         }
 
         public override bool ReadMasterData(string filePath)

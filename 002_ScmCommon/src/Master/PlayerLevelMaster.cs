@@ -57,15 +57,15 @@ namespace Scm.Common.Master
 			masterData.Clear();
 			levelTable.Clear();
 
-			Dictionary<int, string[]> dic;
-			if (!Utility.ConvertCSVToDictionary(filePath, out dic))
+			Dictionary<int, string[]> csv;
+			if (!Utility.ConvertCSVToDictionary(filePath, out csv))
 			{
 				return false;
 			}
 
-			foreach (var value in dic.Values)
+			foreach (var row in csv.Values)
 			{
-				var data = new PlayerLevelMasterData(value);
+				var data = new PlayerLevelMasterData(row);
 				// Disabled rows are skipped entirely and appear in neither table.
 				if (data.DisableFlag)
 				{

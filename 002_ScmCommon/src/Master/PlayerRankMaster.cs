@@ -59,27 +59,27 @@ namespace Scm.Common.Master
             // ranks.
             this.rankTable.Clear();
 
-            Dictionary<int, string[]> dictionary;
-            if (Scm.Common.Utility.ConvertCSVToDictionary(filePath, out dictionary))
+            Dictionary<int, string[]> csv;
+            if (Scm.Common.Utility.ConvertCSVToDictionary(filePath, out csv))
             {
-                foreach (var columns in dictionary.Values)
+                foreach (var row in csv.Values)
                 {
-                    PlayerRankMasterData pd = new PlayerRankMasterData(columns);
+                    PlayerRankMasterData data = new PlayerRankMasterData(row);
 
                     //	無効化されている場合は処理しない
-                    if (pd.DisableFlag)
+                    if (data.DisableFlag)
                         continue;
 
                     // A repeated Rank or a repeated Exp both make Add throw ArgumentException,
                     // which is rethrown here and stops the load.
                     try
                     {
-                        this.masterData.Add(pd.Rank, pd);
-                        this.rankTable.Add(pd.Exp, pd);
+                        this.masterData.Add(data.Rank, data);
+                        this.rankTable.Add(data.Exp, data);
                     }
                     catch (ArgumentException e)
                     {
-                        throw new ArgumentException(typeof(PlayerRankMasterData) + " Key(Rank) overlaps." + pd.Rank, e);
+                        throw new ArgumentException(typeof(PlayerRankMasterData) + " Key(Rank) overlaps." + data.Rank, e);
                     }
                 }
 

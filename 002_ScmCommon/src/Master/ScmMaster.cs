@@ -23,14 +23,14 @@ namespace Scm.Common.Master
             masterData = createMasterData();
             masterData.Clear();
 
-            Dictionary<int, string[]> dic;
-            if (Utility.ConvertCSVToDictionary(filePath, out dic))
+            Dictionary<int, string[]> csv;
+            if (Utility.ConvertCSVToDictionary(filePath, out csv))
             {
-                foreach (string[] mst in dic.Values)
+                foreach (string[] row in csv.Values)
                 {
                     // Creates each row through reflection; a missing string[] constructor fails
                     // here at runtime.
-                    T data = (T)Activator.CreateInstance(typeof(T), new object[] { mst });
+                    T data = (T)Activator.CreateInstance(typeof(T), new object[] { row });
                     try
                     {
                         masterData.Add(data.ID, data);

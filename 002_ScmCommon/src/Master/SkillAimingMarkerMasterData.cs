@@ -47,9 +47,9 @@ namespace Scm.Common.Master
 		/// </summary>
 		private readonly string[] files;
         public string[] Files { get { return this.files; } }
-        public string File { get { return files[0]; } }
-        public string FileRed { get { return this.files[1]; } }
-        public string FileBlue { get { return this.files[2]; } }
+        public string File { get { return files[(int)TeamType.Unknown]; } }
+        public string FileRed { get { return this.files[(int)TeamType.Red]; } }
+        public string FileBlue { get { return this.files[(int)TeamType.Blue]; } }
 
 
 
@@ -83,16 +83,16 @@ namespace Scm.Common.Master
 		public SkillAimingMarkerMasterData (string[] masterData)
 		{
 			try {
-				// One slot per TeamType member. Slots 0, 1 and 2 hold File, FileRed and FileBlue,
-				// which the File properties read back by the same fixed indices.
+				// One slot per TeamType member. The Unknown, Red and Blue slots hold File, FileRed
+				// and FileBlue, which the File properties read back by the same TeamType indices.
 				this.files = new string[Enum.GetValues(typeof(TeamType)).Length];
 
 				this.id = Utility.TryParseInt(masterData[(int)Column.Id],0);
 				this.name = masterData[(int)Column.Name];
 				this.skillBulletId = Utility.TryParseInt(masterData[(int)Column.SkillBulletId],0);
-				this.files[0] = masterData[(int)Column.File];
-				this.files[1] = masterData[(int)Column.FileRed];
-				this.files[2] = masterData[(int)Column.FileBlue];
+				this.files[(int)TeamType.Unknown] = masterData[(int)Column.File];
+				this.files[(int)TeamType.Red] = masterData[(int)Column.FileRed];
+				this.files[(int)TeamType.Blue] = masterData[(int)Column.FileBlue];
 				this.sizeX = Utility.TryParseFloat(masterData[(int)Column.SizeX],0);
 				this.sizeY = Utility.TryParseFloat(masterData[(int)Column.SizeY],0);
 				this.sizeZ = Utility.TryParseFloat(masterData[(int)Column.SizeZ],0);

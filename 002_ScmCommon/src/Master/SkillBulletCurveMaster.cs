@@ -36,15 +36,15 @@ namespace Scm.Common.Master
 			this.masterData.Clear();
 			this.bulletOffsetIdMasterData.Clear();
 			
-			Dictionary<int, string[]> dictionary;
-			if (Utility.ConvertCSVToDictionary(filePath, out dictionary) == false)
+			Dictionary<int, string[]> csv;
+			if (Utility.ConvertCSVToDictionary(filePath, out csv) == false)
 			{
 				return false;
 			}
 
-			foreach (string[] sArray in dictionary.Values)
+			foreach (string[] row in csv.Values)
 			{
-				SkillBulletCurveMasterData data = new SkillBulletCurveMasterData(sArray);
+				SkillBulletCurveMasterData data = new SkillBulletCurveMasterData(row);
 				try
 				{
 					// Offset id is added before ID, so a row with a duplicate offset id throws

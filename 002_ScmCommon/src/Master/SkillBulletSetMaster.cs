@@ -102,8 +102,7 @@ namespace Scm.Common.Master
             }
             else
             {
-                skillList = new HashSet<int>();
-                return skillList;
+                return new HashSet<int>();
             }
         }
 

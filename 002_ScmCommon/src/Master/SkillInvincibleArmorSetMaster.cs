@@ -60,8 +60,7 @@ namespace Scm.Common.Master
             // replaced even if the base read fails.
             invincibleArmorSet = new Dictionary<int, List<SkillInvincibleArmorSetMasterData>>();
 
-            var result = base.ReadMasterData(filePath);
-            if (result)
+            if (base.ReadMasterData(filePath))
             {
                 // Rows are grouped by SkillID after the base read has filled masterData; one skill
                 // may own several armor rows.

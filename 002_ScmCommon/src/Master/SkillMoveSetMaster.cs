@@ -61,8 +61,7 @@ namespace Scm.Common.Master
 
             // The grouping below needs masterData filled by the base read, so this call must come
             // first.
-            var result = base.ReadMasterData(filePath);
-            if (result)
+            if (base.ReadMasterData(filePath))
             {
                 // Each row is filed under its SkillID, so several rows can share one skill and
                 // keep the order masterData yields them in.

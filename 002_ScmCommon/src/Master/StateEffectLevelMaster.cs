@@ -65,27 +65,25 @@ namespace Scm.Common.Master
             masterData.Clear();
             levelMasterData.Clear();
 
-            Dictionary<int, string[]> outData;
-            if (!Utility.ConvertCSVToDictionary(filePath, out outData))
+            Dictionary<int, string[]> csv;
+            if (!Utility.ConvertCSVToDictionary(filePath, out csv))
             {
                 return false;
             }
 
-            foreach (var csvData in outData.Values)
+            foreach (var row in csv.Values)
             {
-                // This local hides the field of the same name, which is why the adds below go
-                // through this.masterData.
-                var masterData = new StateEffectLevelMasterData(csvData);
+                var data = new StateEffectLevelMasterData(row);
 
                 try
                 {
                     // A duplicate ID stops the whole read with an exception naming the ID instead
                     // of returning false, and rows added before it stay in place.
-                    this.masterData.Add(masterData.ID, masterData);
+                    this.masterData.Add(data.ID, data);
                 }
                 catch (ArgumentException e)
                 {
-                    throw new ArgumentException(typeof(StateEffectLevelMasterData) + "Key overlaps." + masterData.ID, e);
+                    throw new ArgumentException(typeof(StateEffectLevelMasterData) + "Key overlaps." + data.ID, e);
                 }
 
                 try
@@ -94,21 +92,21 @@ namespace Scm.Common.Master
                     // Levels are indexed per StateEffectID, so each pair of StateEffectID and
                     // Level must be unique; for example two rows with effect 5 at level 2 throw
                     // here.
-                    if (levelMasterData.TryGetValue(masterData.StateEffectID, out levelDic))
+                    if (levelMasterData.TryGetValue(data.StateEffectID, out levelDic))
                     {
-                        levelDic.Add(masterData.Level, masterData);
+                        levelDic.Add(data.Level, data);
                     }
                     else
                     {
                         levelDic = new Dictionary<int, StateEffectLevelMasterData>();
-                        levelDic.Add(masterData.Level, masterData);
-                        levelMasterData.Add(masterData.StateEffectID, levelDic);
+                        levelDic.Add(data.Level, data);
+                        levelMasterData.Add(data.StateEffectID, levelDic);
                     }
                 }
                 catch (ArgumentException e)
                 {
                     throw new ArgumentException(
-                        typeof(StateEffectLevelMasterData) + "StateEffectId=" + masterData.StateEffectID + " and Level= " + masterData.Level + " Dic Key overlaps.", e
+                        typeof(StateEffectLevelMasterData) + "StateEffectId=" + data.StateEffectID + " and Level= " + data.Level + " Dic Key overlaps.", e
                         );
                 }
 

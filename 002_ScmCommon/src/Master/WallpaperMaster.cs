@@ -59,9 +59,7 @@ static readonly WallpaperMaster instance = new WallpaperMaster();
 
         public override bool ReadMasterData(string filePath)
         {
-            bool result = base.ReadMasterData(filePath);
-
-            return result;
+            return base.ReadMasterData(filePath);
         }
     }
 }
