@@ -46,9 +46,9 @@ namespace Scm.Common.XwMaster
             Dictionary<int, string[]> masterDataCSVDic;
             if (Utility.ConvertCSVToDictionary(filePath, out masterDataCSVDic))
             {
-                foreach (var itemDefinitionMasterDataCSV in masterDataCSVDic.Values)
+                foreach (var row in masterDataCSVDic.Values)
                 {
-                    var data = new AchievementCountMasterData(itemDefinitionMasterDataCSV);
+                    var data = new AchievementCountMasterData(row);
                     try
                     {
                         // A duplicate ID throws here before the list add, so the list never holds

@@ -45,9 +45,9 @@ namespace Scm.Common.XwMaster
             Dictionary<int, string[]> masterDataCSVDic;
             if (Utility.ConvertCSVToDictionary(filePath, out masterDataCSVDic))
             {
-                foreach (var itemDefinitionMasterDataCSV in masterDataCSVDic.Values)
+                foreach (var row in masterDataCSVDic.Values)
                 {
-                    var data = new AchievementItemSetMasterData(itemDefinitionMasterDataCSV);
+                    var data = new AchievementItemSetMasterData(row);
                     try
                     {
                         addMasterData(data);

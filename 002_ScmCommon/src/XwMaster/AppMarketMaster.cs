@@ -70,9 +70,9 @@ namespace Scm.Common.XwMaster
             Dictionary<int, string[]> dic;
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {
-                foreach (var pair in dic.Values)
+                foreach (var row in dic.Values)
                 {
-                    var data = new AppMarketMasterData(pair);
+                    var data = new AppMarketMasterData(row);
                     try
                     {
                         // A distribution code may appear only once. A repeat throws, with the code

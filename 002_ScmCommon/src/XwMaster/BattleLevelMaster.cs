@@ -68,14 +68,14 @@ namespace Scm.Common.XwMaster
             {
                 foreach (string[] record in datas.Values)
                 {
-                    var v = new BattleLevelMasterData(record);
+                    var data = new BattleLevelMasterData(record);
                     try
                     {
                         // Adding to masterData first means a duplicate BattleLevel throws before
                         // levelTable is touched, but a duplicate Experience throws after
                         // masterData already holds the row.
-                        masterData.Add(v.BattleLevel, v);
-                        this.levelTable.Add(v.Experience, v);
+                        masterData.Add(data.BattleLevel, data);
+                        this.levelTable.Add(data.Experience, data);
                     }
                     catch (System.ArgumentException e)
                     {
@@ -83,7 +83,7 @@ namespace Scm.Common.XwMaster
                         // though the message names only BattleLevel.
                         throw new System.ArgumentException(
                             typeof(BattleLevelMasterData) + " Key(BattleLevel) overlaps."
-                            + v.BattleLevel, e);
+                            + data.BattleLevel, e);
                     }
                 }// next
                 return true;
@@ -134,8 +134,7 @@ namespace Scm.Common.XwMaster
                 // NOTE: テーブル外の場合は1として返却
                 return 1;
             }
-            var parameter = this.levelTable.Values[(int)index];
-            return parameter.BattleLevel;
+            return this.levelTable.Values[index].BattleLevel;
         }
     }
 }

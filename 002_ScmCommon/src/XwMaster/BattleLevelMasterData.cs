@@ -3,7 +3,8 @@ using Scm.Common.Master;
 namespace Scm.Common.XwMaster
 {
 	/// <summary>
-	/// One battle level row: level, experience value and a float parameter offset, keyed by ID.
+	/// One battle level row: level, experience value and a float parameter offset.
+	/// BattleLevelMaster keys it by BattleLevel (and by Experience in its level table), not by ID.
 	/// </summary>
 	public class BattleLevelMasterData : IScmMasterData
 	{

@@ -43,9 +43,9 @@ namespace Scm.Common.XwMaster
             Dictionary<int, string[]> masterDataCSVDic;
             if (Utility.ConvertCSVToDictionary(filePath, out masterDataCSVDic))
             {
-                foreach (var itemDefinitionMasterDataCSV in masterDataCSVDic.Values)
+                foreach (var row in masterDataCSVDic.Values)
                 {
-                    var data = new CharaDescriptionMasterData(itemDefinitionMasterDataCSV);
+                    var data = new CharaDescriptionMasterData(row);
                     try
                     {
                         addMasterData(data);

@@ -76,16 +76,16 @@ namespace Scm.Common.XwMaster {
 
                                 // A total other than Cmn.PERMYRIAD stops the load, so every roll
                                 // up to that value selects a row.
-                                if (probability != (int)Cmn.PERMYRIAD) {
+                                if (probability != Cmn.PERMYRIAD) {
                                         throw new Exception("Invalid probability. value=" + probability);
                                 }
 
-                                masterDataList.Sort((CharaEvolutionBonusMasterData character, CharaEvolutionBonusMasterData target) =>
+                                masterDataList.Sort((CharaEvolutionBonusMasterData a, CharaEvolutionBonusMasterData b) =>
                                     {
                                             // This orders the rows by weight from lowest to
                                             // highest, which sets where each row's roll range
                                             // falls.
-                                            return character.Probability - target.Probability;
+                                            return a.Probability - b.Probability;
                                     });
                                 return true;
                         }

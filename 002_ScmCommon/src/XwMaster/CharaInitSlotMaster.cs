@@ -74,15 +74,15 @@ namespace Scm.Common.XwMaster {
                                 
                                 // Any total other than Cmn.PERMYRIAD is rejected, so that every
                                 // roll from 1 to that value maps to exactly one row.
-                                if (probability != (int)Cmn.PERMYRIAD) {
+                                if (probability != Cmn.PERMYRIAD) {
                                         throw new Exception("Invalid probability. value=" + probability);
                                 }
 
-                                masterDataList.Sort((CharaInitSlotMasterData character, CharaInitSlotMasterData target) =>
+                                masterDataList.Sort((CharaInitSlotMasterData a, CharaInitSlotMasterData b) =>
                                     {
                                             // This orders the rows by weight from lowest to
                                             // highest. The roll ranges are laid out in this order.
-                                            return character.Probability - target.Probability;
+                                            return a.Probability - b.Probability;
                                     });
                                 return true;
                         }

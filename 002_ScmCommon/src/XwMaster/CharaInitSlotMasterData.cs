@@ -29,9 +29,9 @@ namespace Scm.Common.XwMaster
             {
                 // Indexes follow the Column order: Id 0, SlotNum 1, Probability 2. A row shorter
                 // than three cells throws here.
-                this.id = Utility.TryParseInt(masterData[0], 0);
-                this.slotNum = Utility.TryParseInt(masterData[1], 0);
-                this.probability = Utility.TryParseInt(masterData[2], 0);
+                this.id = Utility.TryParseInt(masterData[(int)Column.Id], 0);
+                this.slotNum = Utility.TryParseInt(masterData[(int)Column.SlotNum], 0);
+                this.probability = Utility.TryParseInt(masterData[(int)Column.Probability], 0);
             }
             catch (IndexOutOfRangeException ex)
             {

@@ -63,9 +63,9 @@ namespace Scm.Common.XwMaster
                 int totalProb = 0;
                 try
                 {
-                    foreach (string[] ary in dic.Values)
+                    foreach (string[] row in dic.Values)
                     {
-                        var data = new CharaInitSynchroBonusMasterData(ary);
+                        var data = new CharaInitSynchroBonusMasterData(row);
                         // A duplicate ID makes Add throw ArgumentException. The catch below wraps
                         // it with a key-overlap message.
                         masterData.Add(data.ID, data);
@@ -73,11 +73,11 @@ namespace Scm.Common.XwMaster
                         totalProb += data.Probability;
                     }
                 }
-                catch (ArgumentException x) { throw new ArgumentException(typeof(CharaRankMasterData) + " Key overlap.", x); }
+                catch (ArgumentException e) { throw new ArgumentException(typeof(CharaRankMasterData) + " Key overlap.", e); }
 
                 // The total must be exactly 10000 so that every draw value from 1 to 10000 maps to
                 // a row. An empty file fails this check.
-                if (totalProb != 10000) { throw new Exception("Invalid probability. value=" + totalProb); }
+                if (totalProb != Cmn.PERMYRIAD) { throw new Exception("Invalid probability. value=" + totalProb); }
                 // Ascending weight order is the order the draw walks.
                 masterDataList.Sort((a, b) => a.Probability - b.Probability);
                 return true;

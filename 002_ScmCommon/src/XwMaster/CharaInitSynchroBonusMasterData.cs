@@ -28,9 +28,9 @@ namespace Scm.Common.XwMaster
             {
                 // Three cells are required: Id 0, BonusPoint 1, Probability 2. Probability is kept
                 // as the raw integer, with no range check.
-                this.id = Utility.TryParseInt(masterData[0], 0);
-                this.bonusPoint = Utility.TryParseInt(masterData[1], 0);
-                this.probability = Utility.TryParseInt(masterData[2], 0);
+                this.id = Utility.TryParseInt(masterData[(int)Column.Id], 0);
+                this.bonusPoint = Utility.TryParseInt(masterData[(int)Column.BonusPoint], 0);
+                this.probability = Utility.TryParseInt(masterData[(int)Column.Probability], 0);
             }
             catch (IndexOutOfRangeException ex)
             {

@@ -65,9 +65,9 @@ namespace Scm.Common.XwMaster
                 var probMap = new Dictionary<int, int>();
                 try
                 {
-                    foreach (string[] ary in dic.Values)
+                    foreach (string[] row in dic.Values)
                     {
-                        var data = new CharaInitSynchroCountMasterData(ary);
+                        var data = new CharaInitSynchroCountMasterData(row);
                         // Throws ArgumentException on a duplicate ID. That exception is rethrown
                         // below as a key overlap.
                         addMasterData(data);
@@ -82,13 +82,13 @@ namespace Scm.Common.XwMaster
                         }
                     }
                 }
-                catch (ArgumentException x) { throw new ArgumentException(typeof(CharaRankMasterData) + " Key overlap.", x); }
+                catch (ArgumentException e) { throw new ArgumentException(typeof(CharaRankMasterData) + " Key overlap.", e); }
 
                 // Every rank present in the file must total exactly 10000. A rank that has no rows
                 // at all is never checked.
                 foreach (var kvp in probMap)
                 {
-                    if (kvp.Value != 10000) { throw new Exception("Invalid probability. Rank=" + kvp.Key + " value=" + kvp.Value); }
+                    if (kvp.Value != Cmn.PERMYRIAD) { throw new Exception("Invalid probability. Rank=" + kvp.Key + " value=" + kvp.Value); }
                 }
 
                 // Each rank's list is ordered by ascending weight for the cumulative draw.

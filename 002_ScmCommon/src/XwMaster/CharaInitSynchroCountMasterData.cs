@@ -31,10 +31,10 @@ namespace Scm.Common.XwMaster
 			{
 				// Four cells are required, in Column order: Id 0, Rank 1, SynchroCount 2,
 				// Probability 3.
-				this.id = Utility.TryParseInt(masterData[0], 0);
-				this.rank = Utility.TryParseInt(masterData[1], 0);
-				this.synchroCount = Utility.TryParseInt(masterData[2], 0);
-				this.probability = Utility.TryParseInt(masterData[3], 0);
+				this.id = Utility.TryParseInt(masterData[(int)Column.Id], 0);
+				this.rank = Utility.TryParseInt(masterData[(int)Column.Rank], 0);
+				this.synchroCount = Utility.TryParseInt(masterData[(int)Column.SynchroCount], 0);
+				this.probability = Utility.TryParseInt(masterData[(int)Column.Probability], 0);
 			}
 			catch (IndexOutOfRangeException ex)
 			{

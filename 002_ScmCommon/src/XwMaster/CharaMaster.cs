@@ -35,8 +35,8 @@ namespace Scm.Common.XwMaster
         /// <returns></returns>
         protected override Dictionary<int, CharaMasterData> createMasterData()
         {
-            // Rows are loaded by the base class's reader, since no ReadMasterData override is
-            // shown here.
+            // Rows are loaded by the base class's ReadMasterData, which this class does not
+            // override.
             return new Dictionary<int, CharaMasterData>();
         }
 

@@ -59,19 +59,19 @@ namespace Scm.Common.XwMaster
             {
                 // Twelve cells are required. A shorter row throws IndexOutOfRangeException before
                 // either lookup runs.
-                this.id = Utility.TryParseInt(masterData[0], 0);
+                this.id = Utility.TryParseInt(masterData[(int)Column.Id], 0);
                 // Name and description are kept as the raw cell text, without parsing.
-                this.name = masterData[1];
-                this.description = masterData[2];
-                this.speed = Utility.TryParseFloat(masterData[3], 0);
-                this.falterResist = Utility.TryParseInt(masterData[4], 0);
-                this.downResist = Utility.TryParseInt(masterData[5], 0);
-                this.deckCost = Utility.TryParseInt(masterData[6], 0);
-                this.rebuildTime = Utility.TryParseInt(masterData[7], 0);
-                this.assetPath = masterData[8];
-                this.boardAssetPath = masterData[9];
-                this.iconAssetPath = masterData[10];
-                this.iconFile = masterData[11];
+                this.name = masterData[(int)Column.Name];
+                this.description = masterData[(int)Column.Description];
+                this.speed = Utility.TryParseFloat(masterData[(int)Column.Speed], 0);
+                this.falterResist = Utility.TryParseInt(masterData[(int)Column.FalterResist], 0);
+                this.downResist = Utility.TryParseInt(masterData[(int)Column.DownResist], 0);
+                this.deckCost = Utility.TryParseInt(masterData[(int)Column.DeckCost], 0);
+                this.rebuildTime = Utility.TryParseInt(masterData[(int)Column.RebuildTime], 0);
+                this.assetPath = masterData[(int)Column.AssetPath];
+                this.boardAssetPath = masterData[(int)Column.BoardAssetPath];
+                this.iconAssetPath = masterData[(int)Column.IconAssetPath];
+                this.iconFile = masterData[(int)Column.IconFile];
 
                 // 名前マスタ文言取得
                 if (!CharaNameMaster.Instance.TryGetMasterDataByCharacterId(

@@ -43,9 +43,9 @@ namespace Scm.Common.XwMaster
             Dictionary<int, string[]> masterDataCSVDic;
             if (Utility.ConvertCSVToDictionary(filePath, out masterDataCSVDic))
             {
-                foreach (var itemDefinitionMasterDataCSV in masterDataCSVDic.Values)
+                foreach (var row in masterDataCSVDic.Values)
                 {
-                    var data = new CharaNameMasterData(itemDefinitionMasterDataCSV);
+                    var data = new CharaNameMasterData(row);
                     try
                     {
                         addMasterData(data);

@@ -65,9 +65,9 @@ namespace Scm.Common.XwMaster
                 int totalProb = 0;
                 try
                 {
-                    foreach (string[] ary in dic.Values)
+                    foreach (string[] row in dic.Values)
                     {
-                        var data = new CharaPowerupBonusMasterData(ary);
+                        var data = new CharaPowerupBonusMasterData(row);
                         // Dictionary.Add throws ArgumentException on a duplicate ID. That
                         // exception is rethrown below with a key-overlap message.
                         masterData.Add(data.ID, data);
@@ -75,11 +75,11 @@ namespace Scm.Common.XwMaster
                         totalProb += data.Probability;
                     }
                 }
-                catch (ArgumentException x) { throw new ArgumentException(typeof(CharaRankMasterData) + " Key overlap.", x); }
+                catch (ArgumentException e) { throw new ArgumentException(typeof(CharaRankMasterData) + " Key overlap.", e); }
 
                 // The weights must total exactly 10000, so a draw value from 1 to 10000 always
                 // lands on a row. An empty file sums to 0 and is rejected here.
-                if (totalProb != 10000) { throw new Exception("Invalid probability. value=" + totalProb); }
+                if (totalProb != Cmn.PERMYRIAD) { throw new Exception("Invalid probability. value=" + totalProb); }
                 // The list is ordered by ascending weight, and the draw walks it in that order.
                 masterDataList.Sort((a, b) => a.Probability - b.Probability);
                 return true;

@@ -31,14 +31,14 @@ namespace Scm.Common.XwMaster
         {
             try
             {
-                this.id = Utility.TryParseInt(masterData[0], 0);
+                this.id = Utility.TryParseInt(masterData[(int)Column.Id], 0);
                 // Narrowing to byte keeps only the low 8 bits in an unchecked context, so 257
                 // would become result 1.
-                this.powerupResult = (PowerupResult)(byte)Utility.TryParseInt(masterData[2], 0);
-                this.expBonus = Utility.TryParseFloat(masterData[4], 0);
+                this.powerupResult = (PowerupResult)(byte)Utility.TryParseInt(masterData[(int)Column.PowerupResultId], 0);
+                this.expBonus = Utility.TryParseFloat(masterData[(int)Column.ExpBonus], 0);
                 // This is read after ExpBonus, but index 3 still matches the Column order. A row
                 // needs five cells.
-                this.probability = Utility.TryParseInt(masterData[3], 0);
+                this.probability = Utility.TryParseInt(masterData[(int)Column.Probability], 0);
             }
             catch (IndexOutOfRangeException ex)
             {

@@ -62,19 +62,19 @@ namespace Scm.Common.XwMaster
             // Returns false if the CSV cannot be converted. The tables stay empty in that case.
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {
-                foreach (string[] ary in dic.Values)
+                foreach (string[] row in dic.Values)
                 {
-                    var data = new CharaPowerupExperienceMasterData(ary);
+                    var data = new CharaPowerupExperienceMasterData(row);
                     // A repeated Rank and PowerupLevel pair makes Add throw. The message is
                     // rebuilt with that pair so the offending row can be found.
                     try
                     {
                         addMasterData(data);
                     }
-                    catch (ArgumentException x)
+                    catch (ArgumentException e)
                     {
                         throw new ArgumentException(typeof(CharaRankMasterData) + " Rank=" + data.Rank + ",PowerupLevel=" + data.PowerupLevel + " overlaped.",
-                            x);
+                            e);
                     }
                 }
 

@@ -72,19 +72,19 @@ namespace Scm.Common.XwMaster
             // Returns false on a conversion failure. The tables stay empty in that case.
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {
-                foreach (string[] ary in dic.Values)
+                foreach (string[] row in dic.Values)
                 {
-                    var data = new CharaPowerupLevelMasterData(ary);
+                    var data = new CharaPowerupLevelMasterData(row);
                     // A duplicate Rank and PowerupLevel pair throws. The rethrown message includes
                     // both values.
                     try
                     {
                         addMasterData(data);
                     }
-                    catch (ArgumentException x)
+                    catch (ArgumentException e)
                     {
                         throw new ArgumentException(typeof(CharaRankMasterData) + " Rank=" + data.Rank + ",PowerupLevel=" + data.PowerupLevel + " overlaped.",
-                            x);
+                            e);
                     }
                 }
 

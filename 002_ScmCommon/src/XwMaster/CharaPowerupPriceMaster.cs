@@ -62,19 +62,19 @@ namespace Scm.Common.XwMaster
             // A CSV conversion failure returns false with empty tables.
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {
-                foreach (string[] ary in dic.Values)
+                foreach (string[] row in dic.Values)
                 {
-                    var data = new CharaPowerupPriceMasterData(ary);
+                    var data = new CharaPowerupPriceMasterData(row);
                     // A duplicate Rank and PowerupLevel pair throws. The rethrown message names
                     // the pair.
                     try
                     {
                         addMasterData(data);
                     }
-                    catch (ArgumentException x)
+                    catch (ArgumentException e)
                     {
                         throw new ArgumentException(typeof(CharaRankMasterData) + " Rank=" + data.Rank + ",PowerupLevel=" + data.PowerupLevel + " overlaped.",
-                            x);
+                            e);
                     }
                 }
 

@@ -31,10 +31,10 @@ namespace Scm.Common.XwMaster
             {
                 // Four cells are required, in Column order: Id 0, Rank 1, PowerupLevel 2, Price 3.
                 // Nothing ties Rank or PowerupLevel to a range.
-                this.id = Utility.TryParseInt(masterData[0], 0);
-                this.rank = Utility.TryParseInt(masterData[1], 0);
-                this.powerupLevel = Utility.TryParseInt(masterData[2], 0);
-                this.price = Utility.TryParseInt(masterData[3], 0);
+                this.id = Utility.TryParseInt(masterData[(int)Column.Id], 0);
+                this.rank = Utility.TryParseInt(masterData[(int)Column.Rank], 0);
+                this.powerupLevel = Utility.TryParseInt(masterData[(int)Column.PowerupLevel], 0);
+                this.price = Utility.TryParseInt(masterData[(int)Column.Price], 0);
             }
             catch (IndexOutOfRangeException ex)
             {

@@ -21,7 +21,7 @@ namespace Scm.Common.XwMaster
 
 
         /** キャラクターIDで検索するためのキャッシュ */
-        private Dictionary<int, Dictionary<int, CharaRankMasterData>> charaRankMasterData =
+        private Dictionary<int, Dictionary<int, CharaRankMasterData>> characterRankDic =
             new Dictionary<int, Dictionary<int, CharaRankMasterData>>();
 
 
@@ -46,14 +46,14 @@ namespace Scm.Common.XwMaster
 
             // Cleared before reading so a reload does not keep ranks from an earlier file; the
             // clear runs even when the read later fails.
-            charaRankMasterData.Clear();
+            characterRankDic.Clear();
             
-            Dictionary<int, string[]> values;
-            if (Utility.ConvertCSVToDictionary(filePath, out values))
+            Dictionary<int, string[]> rows;
+            if (Utility.ConvertCSVToDictionary(filePath, out rows))
             {
-                foreach (var val in values.Values)
+                foreach (var row in rows.Values)
                 {
-                    var data = new CharaRankMasterData(val);
+                    var data = new CharaRankMasterData(row);
 
                     try
                     {
@@ -82,10 +82,10 @@ namespace Scm.Common.XwMaster
         private void addMasterData(CharaRankMasterData data)
         {
             Dictionary<int, CharaRankMasterData> rankDic;
-            if (!charaRankMasterData.TryGetValue(data.CharacterID, out rankDic))
+            if (!characterRankDic.TryGetValue(data.CharacterID, out rankDic))
             {
                 rankDic = new Dictionary<int, CharaRankMasterData>();
-                charaRankMasterData.Add(data.CharacterID, rankDic);
+                characterRankDic.Add(data.CharacterID, rankDic);
             }
 
             rankDic.Add(data.Rank, data);
@@ -99,7 +99,7 @@ namespace Scm.Common.XwMaster
         public bool TryGetMasterData(int characterId, int rank, out CharaRankMasterData masterData)
         {
             Dictionary<int, CharaRankMasterData> rankDic;
-            if (charaRankMasterData.TryGetValue(characterId, out rankDic))
+            if (characterRankDic.TryGetValue(characterId, out rankDic))
             {
                 if (rankDic.TryGetValue(rank, out masterData))
                 {
@@ -118,7 +118,7 @@ namespace Scm.Common.XwMaster
         public bool IsValid(int characterId, int rank)
         {
             Dictionary<int, CharaRankMasterData> rankDic;
-            if (charaRankMasterData.TryGetValue(characterId, out rankDic))
+            if (characterRankDic.TryGetValue(characterId, out rankDic))
             {
                 return rankDic.ContainsKey(rank);
             }

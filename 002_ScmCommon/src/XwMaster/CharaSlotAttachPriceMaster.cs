@@ -5,8 +5,8 @@ using Scm.Common.Master;
 
 namespace Scm.Common.XwMaster {
         /// <summary>
-        /// Singleton table of slot attach prices. Unlike the price masters above, the base
-        /// dictionary itself is keyed by Rank and not by ID.
+        /// Singleton table of slot attach prices. Unlike CharaEvolutionPriceMaster and
+        /// CharaSynchroPriceMaster, the base dictionary itself is keyed by Rank and not by ID.
         /// </summary>
         public sealed class CharaSlotAttachPriceMaster
                 : ScmMaster<CharaSlotAttachPriceMasterData> {

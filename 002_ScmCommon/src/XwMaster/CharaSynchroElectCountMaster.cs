@@ -91,7 +91,7 @@ namespace Scm.Common.XwMaster {
                                 // A table whose weights do not add up exactly is rejected, because
                                 // a roll could otherwise fall outside every range or make some
                                 // rows unreachable.
-                                if (probability != (int)Cmn.PERMYRIAD) {
+                                if (probability != Cmn.PERMYRIAD) {
                                         throw new Exception("Invalid probability. value=" + probability);
                                 }
 

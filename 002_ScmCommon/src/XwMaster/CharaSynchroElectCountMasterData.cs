@@ -72,9 +72,9 @@ namespace Scm.Common.XwMaster
                 this.id = Utility.TryParseInt(masterData[(int)Column.Id], 0);
                 this.probability = Utility.TryParseInt(masterData[(int)Column.Probability], 0);
                 this.synchroBonus = Utility.TryParseInt(masterData[(int)Column.SynchroBonus], 0);
-                // This cell is parsed as a byte and then cast to PowerupResult. Its second
-                // argument is 1, unlike the 0 passed for the other columns.
-                this.powerupResult = (PowerupResult) Utility.TryParseByte(masterData[(int)Column.PowerupResult], 1);
+                // This cell is parsed as a byte and then cast to PowerupResult. Its default is
+                // PowerupResult.Good, unlike the 0 passed for the other columns.
+                this.powerupResult = (PowerupResult) Utility.TryParseByte(masterData[(int)Column.PowerupResult], (byte)PowerupResult.Good);
             }
             catch (System.IndexOutOfRangeException ex)
             {

@@ -42,9 +42,9 @@ namespace Scm.Common.XwMaster
             Dictionary<int, string[]> masterDataCSVDic;
             if (Utility.ConvertCSVToDictionary(filePath, out masterDataCSVDic))
             {
-                foreach (var itemDefinitionMasterDataCSV in masterDataCSVDic.Values)
+                foreach (var row in masterDataCSVDic.Values)
                 {
-                    var data = new CharaSynchroRestrictionMasterData(itemDefinitionMasterDataCSV);
+                    var data = new CharaSynchroRestrictionMasterData(row);
                     try
                     {
                         masterData.Add(data.ID, data);

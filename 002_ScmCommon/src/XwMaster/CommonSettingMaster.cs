@@ -72,9 +72,9 @@ namespace Scm.Common.XwMaster
             Dictionary<int, string[]> dic;
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {
-                foreach (var pair in dic.Values)
+                foreach (var row in dic.Values)
                 {
-                    var data = new CommonSettingMasterData(pair);
+                    var data = new CommonSettingMasterData(row);
                     try
                     {
                         // Setting names must be unique. A repeat throws, with the name appended to

@@ -40,12 +40,12 @@ namespace Scm.Common.XwMaster
             masterData.Clear();
             groupedDic.Clear();
 
-            Dictionary<int, string[]> values;
-            if (Utility.ConvertCSVToDictionary(filePath, out values))
+            Dictionary<int, string[]> rows;
+            if (Utility.ConvertCSVToDictionary(filePath, out rows))
             {
-                foreach (var val in values.Values)
+                foreach (var row in rows.Values)
                 {
-                    var data = new LoginBonusMasterData(val);
+                    var data = new LoginBonusMasterData(row);
 
                     try
                     {

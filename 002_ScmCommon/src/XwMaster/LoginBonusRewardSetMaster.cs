@@ -38,12 +38,12 @@ namespace Scm.Common.XwMaster
             masterData.Clear();
             loginBonusIdDic.Clear();
 
-            Dictionary<int, string[]> values;
-            if (Utility.ConvertCSVToDictionary(filePath, out values))
+            Dictionary<int, string[]> rows;
+            if (Utility.ConvertCSVToDictionary(filePath, out rows))
             {
-                foreach (var val in values.Values)
+                foreach (var row in rows.Values)
                 {
-                    var data = new LoginBonusRewardSetMasterData(val);
+                    var data = new LoginBonusRewardSetMasterData(row);
 
                     try
                     {

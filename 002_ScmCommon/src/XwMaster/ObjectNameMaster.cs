@@ -42,12 +42,12 @@ namespace Scm.Common.XwMaster
             // earlier rows.
             objIdDic.Clear();
             
-            Dictionary<int, string[]> values;
-            if (Utility.ConvertCSVToDictionary(filePath, out values))
+            Dictionary<int, string[]> rows;
+            if (Utility.ConvertCSVToDictionary(filePath, out rows))
             {
-                foreach (var val in values.Values)
+                foreach (var row in rows.Values)
                 {
-                    var data = new ObjectNameMasterData(val);
+                    var data = new ObjectNameMasterData(row);
 
                     try
                     {

@@ -71,9 +71,9 @@ namespace Scm.Common.XwMaster
             // If the CSV cannot be converted, this returns false and leaves the ID table empty.
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {
-                foreach (var pair in dic.Values)
+                foreach (var row in dic.Values)
                 {
-                    var data = new RewardBattleResultItemGroupSetMasterData(pair);
+                    var data = new RewardBattleResultItemGroupSetMasterData(row);
                     try
                     {
                         // addMasterDataの方が例外出やすい

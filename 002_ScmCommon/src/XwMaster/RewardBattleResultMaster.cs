@@ -70,9 +70,9 @@ namespace Scm.Common.XwMaster
             Dictionary<int, string[]> dic;
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {
-                foreach (var pair in dic.Values)
+                foreach (var row in dic.Values)
                 {
-                    var data = new RewardBattleResultMasterData(pair);
+                    var data = new RewardBattleResultMasterData(row);
                     try
                     {
                     // addMasterDataの方が例外出やすい
@@ -99,29 +99,29 @@ namespace Scm.Common.XwMaster
             // change.
             masterData.Add(data.ID, data);
 
-            Dictionary<BattleResult, Dictionary<BattleRank, RewardBattleResultMasterData>> subDic;
+            Dictionary<BattleResult, Dictionary<BattleRank, RewardBattleResultMasterData>> resultDic;
 
             // 辞書を生成する。
-            if (!categorizedDic.TryGetValue(data.BattleFieldId, out subDic))
+            if (!categorizedDic.TryGetValue(data.BattleFieldId, out resultDic))
             {
-                subDic = new Dictionary<BattleResult, Dictionary<BattleRank, RewardBattleResultMasterData>>();
-                categorizedDic.Add(data.BattleFieldId, subDic);
+                resultDic = new Dictionary<BattleResult, Dictionary<BattleRank, RewardBattleResultMasterData>>();
+                categorizedDic.Add(data.BattleFieldId, resultDic);
             }
             // 各バトルリザルトごとに辞書を生成する。
-            Dictionary<BattleRank, RewardBattleResultMasterData> subDic2;
+            Dictionary<BattleRank, RewardBattleResultMasterData> rankDic;
             // One row is registered under every result in its ResultList, so a single row can
             // answer several results. A repeated field/result/rank combination makes the rank Add
             // throw, and that surfaces as a key-overlap error with this row's ID.
-            foreach (BattleResult item in data.BattleResult.ResultList)
+            foreach (BattleResult battleResult in data.BattleResult.ResultList)
             {
-                if (!subDic.TryGetValue(item, out subDic2))
+                if (!resultDic.TryGetValue(battleResult, out rankDic))
                 {
-                    subDic2 = new Dictionary<BattleRank, RewardBattleResultMasterData>();
-                    subDic.Add(item, subDic2);
+                    rankDic = new Dictionary<BattleRank, RewardBattleResultMasterData>();
+                    resultDic.Add(battleResult, rankDic);
                 }
 
                 // さらに、バトルランク毎に辞書を登録する。
-                subDic2.Add(data.BattleRank, data);
+                rankDic.Add(data.BattleRank, data);
             }
         }
 
@@ -139,36 +139,36 @@ namespace Scm.Common.XwMaster
             data = null;
 
             // バトルフィールドID指定で取得
-            Dictionary<BattleResult, Dictionary<BattleRank, RewardBattleResultMasterData>> subDic;
+            Dictionary<BattleResult, Dictionary<BattleRank, RewardBattleResultMasterData>> resultDic;
             // Each fallback applies only at its own level. If field 5 exists but has no entry for
             // the result, field 0 is not tried again.
-            if (!categorizedDic.TryGetValue(battleFieldId, out subDic))
+            if (!categorizedDic.TryGetValue(battleFieldId, out resultDic))
             {
                 // 取得できなかった場合は、バトルフィールドID指定無しで再度取得を試みる。
-                if (!categorizedDic.TryGetValue(0, out subDic))
+                if (!categorizedDic.TryGetValue(0, out resultDic))
                 {
                     return false;
                 }
             }
 
             // バトルリザルトで絞込み
-            Dictionary<BattleRank, RewardBattleResultMasterData> subDic2;
+            Dictionary<BattleRank, RewardBattleResultMasterData> rankDic;
             // A missing result falls back to the Lose table of the same field. For example, field
             // 5 with no Win entry uses field 5's Lose entries.
-            if (!subDic.TryGetValue(result, out subDic2))
+            if (!resultDic.TryGetValue(result, out rankDic))
             {
                 // 取得できなかった場合は、バトルリザルト指定無しで再度取得を試みる。
-                if (!subDic.TryGetValue(BattleResult.Lose, out subDic2))
+                if (!resultDic.TryGetValue(BattleResult.Lose, out rankDic))
                 {
                     return false;
                 }
             }
 
             // バトルランクで絞込み
-            if (!subDic2.TryGetValue(rank, out data))
+            if (!rankDic.TryGetValue(rank, out data))
             {
                 // 取得できなかった場合は、バトルランク指定無しで再度取得を試みる。
-                if (!subDic2.TryGetValue(BattleRank.Undefiend, out data))
+                if (!rankDic.TryGetValue(BattleRank.Undefiend, out data))
                 {
                     return false;
                 }

@@ -41,12 +41,12 @@ namespace Scm.Common.XwMaster
             masterData.Clear();
             rewardItemGroupDic.Clear();
 
-            Dictionary<int, string[]> values;
-            if (Utility.ConvertCSVToDictionary(filePath, out values))
+            Dictionary<int, string[]> rows;
+            if (Utility.ConvertCSVToDictionary(filePath, out rows))
             {
-                foreach (var val in values.Values)
+                foreach (var row in rows.Values)
                 {
-                    var data = new RewardItemMasterData(val);
+                    var data = new RewardItemMasterData(row);
 
                     addMasterData(data);
                 }
@@ -57,12 +57,12 @@ namespace Scm.Common.XwMaster
                     // walk a fixed order.
                     groupPair.Value.Sort((a, b) =>
                     {
-                        int val = a.Probability - b.Probability;
-                        if (val == 0)
+                        int compare = a.Probability - b.Probability;
+                        if (compare == 0)
                         {
-                            val = a.ID - b.ID;
+                            compare = a.ID - b.ID;
                         }
-                        return val;
+                        return compare;
                     });
 
                     int total = 0;
@@ -73,7 +73,7 @@ namespace Scm.Common.XwMaster
 
                     // The weights in a group may total less than 10000; a draw above the total
                     // then picks nothing.
-                    if (total > 10000)
+                    if (total > Cmn.PERMYRIAD)
                     {
                         throw new Exception("Invalid total probability. GroupId="
                                             + groupPair.Key + " Total=" + total);
@@ -126,14 +126,14 @@ namespace Scm.Common.XwMaster
             List<RewardItemMasterData> list;
             if (TryGetMasterDataListByGroupId(rewardItemGroupId, out list))
             {
-                int max = 0;
-                foreach (var iter in list)
+                int probSum = 0;
+                foreach (var item in list)
                 {
-                    max += iter.Probability;
+                    probSum += item.Probability;
                     // A value of 0 or below always picks the first item in the sorted list.
-                    if (value <= max)
+                    if (value <= probSum)
                     {
-                        data = iter;
+                        data = item;
                         return true;
                     }
                 }

@@ -138,13 +138,12 @@ namespace Scm.Common.XwMaster
                     // 102]. For every other shop type the list stays empty.
                     if (!string.IsNullOrEmpty(masterData[(byte)Column.PackageIds]))
                     {
-                        var temp = masterData[(byte)Column.PackageIds].Split(';');
-                        foreach (var s in temp)
+                        foreach (var s in masterData[(byte)Column.PackageIds].Split(';'))
                         {
-                            int num;
-                            if (int.TryParse(s, out num))
+                            int packageId;
+                            if (int.TryParse(s, out packageId))
                             {
-                                PackageIds.Add(num);
+                                PackageIds.Add(packageId);
                             }
                         }
                     }

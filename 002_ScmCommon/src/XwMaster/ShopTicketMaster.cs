@@ -84,9 +84,9 @@ namespace Scm.Common.XwMaster
             // マスターデータの解析
             if (Utility.ConvertCSVToDictionary(filePath, out dic))
             {
-                foreach (var pair in dic.Values)
+                foreach (var row in dic.Values)
                 {
-                    var data = new ShopTicketMasterData(pair);
+                    var data = new ShopTicketMasterData(row);
                     try
                     {
                         // Ticket IDs must be unique. A repeat throws, with the ID appended to the
