@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -11,15 +12,15 @@ namespace Scm.Common.Packet
 	{
 		private Dictionary<byte, object>[] _params;
 
-		public override byte Code => 79;
+		public override byte Code => (byte)ResponseCode.AdminMail;
 
 		[PacketParameter(Code = 111, IsOptional = false)]
 		public int Start { get; set; }
 
-		[PacketParameter(Code = 12, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
 		public int Count { get; set; }
 
-		[PacketParameter(Code = 20, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters
 		{
 			get
@@ -62,12 +63,12 @@ namespace Scm.Common.Packet
 			{
 				return new MailParameter[0];
 			}
-			MailParameter[] array = new MailParameter[Parameters.Length];
+			MailParameter[] mails = new MailParameter[Parameters.Length];
 			for (int i = 0; i < Parameters.Length; i++)
 			{
-				array[i] = new MailParameter(Parameters[i]);
+				mails[i] = new MailParameter(Parameters[i]);
 			}
-			return array;
+			return mails;
 		}
 	}
 
@@ -78,15 +79,15 @@ namespace Scm.Common.Packet
 	{
 		private Dictionary<byte, object>[] _params;
 
-		public override byte Code => 84;
+		public override byte Code => (byte)ResponseCode.PresentMail;
 
 		[PacketParameter(Code = 111, IsOptional = false)]
 		public int Start { get; set; }
 
-		[PacketParameter(Code = 12, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
 		public int Count { get; set; }
 
-		[PacketParameter(Code = 20, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters
 		{
 			get
@@ -123,12 +124,12 @@ namespace Scm.Common.Packet
 			{
 				return new MailParameter[0];
 			}
-			MailParameter[] array = new MailParameter[Parameters.Length];
+			MailParameter[] mails = new MailParameter[Parameters.Length];
 			for (int i = 0; i < Parameters.Length; i++)
 			{
-				array[i] = new MailParameter(Parameters[i]);
+				mails[i] = new MailParameter(Parameters[i]);
 			}
-			return array;
+			return mails;
 		}
 	}
 }

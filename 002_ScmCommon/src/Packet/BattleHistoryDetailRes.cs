@@ -2,6 +2,7 @@ namespace Scm.Common.Packet
 {
 	using System;
 	using System.Collections.Generic;
+	using Scm.Common.PacketCode;
 
 	/// <summary>
 	/// バトル履歴詳細取得
@@ -10,11 +11,11 @@ namespace Scm.Common.Packet
 	{
 		public override byte Code
 		{
-			get { return 197; }
+			get { return (byte)ResponseCode.BattleHistoryDetail; }
 		}
 
 		private Dictionary<byte, object>[] parameters;
-		[Garnorex.Photon.Packet.PacketParameter(Code = 20, IsOptional = false)]
+		[Garnorex.Photon.Packet.PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters
 		{
 			get { return parameters; }

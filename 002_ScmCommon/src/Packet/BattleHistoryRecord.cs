@@ -2,6 +2,7 @@ namespace Scm.Common.Packet
 {
         using Garnorex.Photon.Packet;
         using System.Collections.Generic;
+        using Scm.Common.PacketCode;
 
 	/// <summary>
 	/// One battle history entry, sent both on its own and nested inside BattleHistoryRes through
@@ -15,7 +16,7 @@ namespace Scm.Common.Packet
 		}
 
 		private byte judgeTypeId;
-		[PacketParameter(Code = 182, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Judge, IsOptional = false)]
 		public byte JudgeTypeID
 		{
 			get { return judgeTypeId; }
@@ -23,7 +24,7 @@ namespace Scm.Common.Packet
 		}
 
 		private byte battleType;
-		[PacketParameter(Code = 170, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.BattleType, IsOptional = false)]
 		public byte BattleType
 		{
 			get { return battleType; }
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
 		}
 
 		private long battleTime;
-		[PacketParameter(Code = 127, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Time, IsOptional = false)]
 		public long BattleTime
 		{
 			get { return battleTime; }
@@ -47,7 +48,7 @@ namespace Scm.Common.Packet
 		}
 
 		private long battleId;
-		[PacketParameter(Code = 11, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
 		public long BattleID
 		{
 			get { return battleId; }
@@ -55,7 +56,7 @@ namespace Scm.Common.Packet
 		}
 
 		private int fieldId;
-		[PacketParameter(Code = 70, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.FieldId, IsOptional = false)]
 		public int FieldID
 		{
 			get { return fieldId; }
@@ -66,7 +67,7 @@ namespace Scm.Common.Packet
 		/// Shares code 16 with other packets, but here it carries an int, not a byte.
 		/// </summary>
 		private int scoreType;
-		[PacketParameter(Code = 16, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
 		public int ScoreType
 		{
 			get { return scoreType; }
@@ -77,7 +78,7 @@ namespace Scm.Common.Packet
 		/// Code 20 holds the per-player tables built by SetPlayerItemParams.
 		/// </summary>
 		private Dictionary<byte, object>[] parameters;
-		[Garnorex.Photon.Packet.PacketParameter(Code = 20, IsOptional = false)]
+		[Garnorex.Photon.Packet.PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters
 		{
 			get { return parameters; }

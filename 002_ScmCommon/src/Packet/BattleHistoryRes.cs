@@ -1,6 +1,7 @@
 namespace Scm.Common.Packet
 {
 	using System.Collections.Generic;
+	using Scm.Common.PacketCode;
 
 	/// <summary>
 	/// バトル履歴の一覧を取得する
@@ -9,11 +10,11 @@ namespace Scm.Common.Packet
 	{
 		public override byte Code
 		{
-			get { return 196; }
+			get { return (byte)ResponseCode.BattleHistory; }
 		}
 
 		private Dictionary<byte, object>[] parameters;
-		[Garnorex.Photon.Packet.PacketParameter(Code = 20, IsOptional = false)]
+		[Garnorex.Photon.Packet.PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters
 		{
 			get { return parameters; }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -12,20 +13,20 @@ namespace Scm.Common.Packet
         /// <summary>
         /// Operation code 172 separates this message from the other requests.
         /// </summary>
-        public override byte Code { get { return 172; } }
+        public override byte Code { get { return (byte)RequestCode.CharacterDeckList; } }
 
         #region Define operation parameter.
 
         /// <summary>
         /// The ID of the deck information to be acquired at the beginning.
         /// </summary>
-        [PacketParameter(Code = 11, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public Int32 StartDeckId { set; get; }
 
         /// <summary>
         /// Number to retrieve
         /// </summary>
-        [PacketParameter(Code = 12, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
         public Int32 Count { set; get; }
 
         #endregion

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -11,12 +12,12 @@ namespace Scm.Common.Packet
 	{
 		private Dictionary<byte, object>[] _params;
 
-		public override byte Code => 172;
+		public override byte Code => (byte)ResponseCode.CharacterDeckList;
 
-		[PacketParameter(Code = 12, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
 		public int Count { get; set; }
 
-		[PacketParameter(Code = 20, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters
 		{
 			get
@@ -60,12 +61,12 @@ namespace Scm.Common.Packet
 			{
 				return new CharacterDeckRes[0];
 			}
-			CharacterDeckRes[] array = new CharacterDeckRes[Parameters.Length];
+			CharacterDeckRes[] decks = new CharacterDeckRes[Parameters.Length];
 			for (int i = 0; i < Parameters.Length; i++)
 			{
-				array[i] = new CharacterDeckRes(Parameters[i]);
+				decks[i] = new CharacterDeckRes(Parameters[i]);
 			}
-			return array;
+			return decks;
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -12,21 +13,21 @@ namespace Scm.Common.Packet
 	{
 		private Dictionary<byte, object>[] _params;
 
-		public override byte Code => 167;
+		public override byte Code => (byte)ResponseCode.CharacterDeck;
 
-		[PacketParameter(Code = 11, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
 		public int DeckId { get; set; }
 
-		[PacketParameter(Code = 91, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Name, IsOptional = false)]
 		public string Name { get; set; }
 
-		[PacketParameter(Code = 17, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Capacity, IsOptional = false)]
 		public int Capacity { get; set; }
 
-		[PacketParameter(Code = 12, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
 		public int CurrentSlotIndex { get; set; }
 
-		[PacketParameter(Code = 20, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters
 		{
 			get

@@ -1,16 +1,17 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
     public class CreatePlayerReq : PacketBase
     {
-        public override byte Code { get { return 144; } }
+        public override byte Code { get { return (byte)RequestCode.CreatePlayer; } }
 
         #region Define operation parameter.
 
-        [PacketParameter(Code = 91, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Name, IsOptional = false)]
         public String Name { set; get; }
 
         /// <summary>

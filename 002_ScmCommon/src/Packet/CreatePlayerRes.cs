@@ -1,31 +1,32 @@
 using Garnorex.Photon.Packet;
 using Scm.Common.GameParameter;
 using System.Collections.Generic;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
 	public class CreatePlayerRes : PacketBase
 	{
-		private byte m_value;
+		private byte createPlayerResult;
 
-		private long m_value2;
+		private long id;
 
-		public override byte Code => 144;
+		public override byte Code => (byte)ResponseCode.CreatePlayer;
 
 		/// <summary>
 		/// Only this byte is serialized. CreatePlayerResult has no attribute and only reads and
 		/// writes it.
 		/// </summary>
-		[PacketParameter(Code = 126, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Result, IsOptional = false)]
 		public byte _createPlayerResult
 		{
 			get
 			{
-				return m_value;
+				return createPlayerResult;
 			}
 			set
 			{
-				m_value = value;
+				createPlayerResult = value;
 			}
 		}
 
@@ -43,16 +44,16 @@ namespace Scm.Common.Packet
 			}
 		}
 
-		[PacketParameter(Code = 11, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
 		public long Id
 		{
 			get
 			{
-				return m_value2;
+				return id;
 			}
 			set
 			{
-				m_value2 = value;
+				id = value;
 			}
 		}
 

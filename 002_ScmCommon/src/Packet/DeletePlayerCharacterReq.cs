@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 155 deletes a character, identified by a required long UUID under parameter
                 // 11.
-                return 155;
+                return (byte)RequestCode.DeletePlayerCharacter;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///キャラクターID
         ///キャラクターのUUID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public long PlayerCharacterUuid { get; set; }
 
 

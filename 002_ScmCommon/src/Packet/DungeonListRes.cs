@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -23,7 +24,7 @@ namespace Scm.Common.Packet
 		public override byte Code {
 			// The packet code identifies this message type on the wire, so it must not collide
 			// with any other response's code.
-			get { return 209; }
+			get { return (byte)ResponseCode.DungeonList; }
 		}
 		/// <summary>
 		/// 現在のエネルギー

@@ -2,6 +2,7 @@ namespace Scm.Common.Packet
 {
     using Garnorex.Photon.Packet;
     using System.Collections.Generic;
+    using Scm.Common.PacketCode;
 
     /// <summary>
     /// Code 20 holds either friend requests or friend and blacklist entries; Command is the only
@@ -11,11 +12,11 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 205; }
+            get { return (byte)ResponseCode.FriendReq; }
         }
 
         private int command;
-        [PacketParameter(Code = 16, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
         public int Command
         {
             get { return command; }
@@ -23,7 +24,7 @@ namespace Scm.Common.Packet
         }
 
         private Dictionary<byte, object>[] parameters;
-        [PacketParameter(Code = 20, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
         public Dictionary<byte, object>[] Parameters
         {
             get { return parameters; }

@@ -226,7 +226,7 @@ namespace Scm.Common.Packet
 		}
 		#endregion
 
-		#region Public static method
+		#region Internal method
 
 		/// <summary>
 		/// セッション中のゲーム結果受信時に送信するパケットのペイロードデータ作成
@@ -269,17 +269,17 @@ namespace Scm.Common.Packet
 			// under its byte key.
 			Dictionary<byte, object> characterDictionary = new Dictionary<byte, object>();
 			parameters[GameResultPacketParameter.Code_GameResultCharacterParameter] = characterDictionary;
-			foreach (KeyValuePair<byte, GameResultCharacterParameter> n in this.characterList)
+			foreach (KeyValuePair<byte, GameResultCharacterParameter> character in this.characterList)
 			{
                 // add to dictionary
-				characterDictionary[n.Key] = n.Value.GetPacket();
+				characterDictionary[character.Key] = character.Value.GetPacket();
 			}
 
 			Dictionary<byte, object> rewardCharacterListDictionary = new Dictionary<byte, object>();
 			parameters[GameResultPacketParameter.Code_RewardCharacterList] = rewardCharacterListDictionary;
-			foreach (KeyValuePair<byte, RewardCharacterParameter> x in this.rewardCharacterList)
+			foreach (KeyValuePair<byte, RewardCharacterParameter> reward in this.rewardCharacterList)
 			{
-				rewardCharacterListDictionary[x.Key] = x.Value.GetPacket();
+				rewardCharacterListDictionary[reward.Key] = reward.Value.GetPacket();
 			}
 			return parameters;
 		}

@@ -1,19 +1,20 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
 using Scm.Common.GameParameter;
+using Scm.Common.PacketCode;
 
 
 namespace Scm.Common.Packet
 {
     public class GameResultRes : PacketBase
     {
-        public override byte Code { get { return 0x7f; } }        //127
+        public override byte Code { get { return (byte)ResponseCode.GameResult; } }
 
         /// <summary>
         /// Judge only casts to and from this byte, so a JudgeType value above 255 would be
         /// truncated when sent.
         /// </summary>
-        [PacketParameter(Code = (byte)0xb6, IsOptional = false)]        //182  // 「討伐結果パラメータ」　serializeable型じゃないとだめ
+        [PacketParameter(Code = (byte)ParameterCode.Judge, IsOptional = false)]        // 「討伐結果パラメータ」　serializeable型じゃないとだめ
         public byte _judge { get; set; }
         public JudgeType Judge
         {
@@ -21,7 +22,7 @@ namespace Scm.Common.Packet
             set { this._judge = (byte)value; }
         }
 
-        [PacketParameter(Code = (byte)0x10, IsOptional = false)]        // 16   //スコア計算方法用
+        [PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]        //スコア計算方法用
         public byte _scoreType { get; set; }
         /// <summary>
         /// Same byte-backed scheme as Judge, for ScoreType.
@@ -37,7 +38,7 @@ namespace Scm.Common.Packet
 
         //================================== ↓評価系
 
-        [PacketParameter(Code = (byte)185, IsOptional = false)]        //  リワードバトル評価値　
+        [PacketParameter(Code = (byte)ParameterCode.Reward, IsOptional = false)]        //  リワードバトル評価値　
         public Dictionary<byte, object>[] Parameters_RewardBattleResult { get; set; }
 
         [PacketParameter(Code = (byte)0xb5, IsOptional = false)]       // キャラクターパラメータ マルチへ送信用
@@ -48,7 +49,7 @@ namespace Scm.Common.Packet
         /// GameSeconds and BattleFieldId are optional, while the three parameter arrays are
         /// required.
         /// </summary>
-        [PacketParameter(Code = (byte)0x7f, IsOptional = true)]        //  討伐にかかった時間
+        [PacketParameter(Code = (byte)ParameterCode.Time, IsOptional = true)]        //  討伐にかかった時間
         public int GameSeconds { get; set; }
 
         [PacketParameter(Code = (byte)0xaa, IsOptional = true)]        //170

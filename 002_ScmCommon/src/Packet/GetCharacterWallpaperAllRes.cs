@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -15,12 +16,12 @@ namespace Scm.Common.Packet
 		/// このパケットのパケットコード
 		/// </summary>
 		public override byte Code {
-			get { return 214; }
+			get { return (byte)ResponseCode.GetCharacterWallpaperAll; }
 		}
 		/// <summary>
 		/// キャラクター壁紙(レスポンス)
 		/// </summary>
-		[PacketParameter(Code = 20, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters {
 			get { return this.parameters; }
 			set { this.parameters = value; }

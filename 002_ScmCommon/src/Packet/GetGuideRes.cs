@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -17,12 +18,12 @@ namespace Scm.Common.Packet
 		public override byte Code {
 			// This is the read counterpart of SetGuideRes and has an identical field layout under
 			// a different code.
-			get { return 217; }
+			get { return (byte)ResponseCode.GetGuideStep; }
 		}
 		/// <summary>
 		/// リザルト
 		/// </summary>
-		[PacketParameter(Code = 126, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Result, IsOptional = false)]
 		public bool Result {
 			get { return this.result; }
 			set { this.result = value; }
@@ -30,7 +31,7 @@ namespace Scm.Common.Packet
 		/// <summary>
 		/// ステップ状況
 		/// </summary>
-		[PacketParameter(Code = 12, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
 		public int Step {
 			get { return this.step; }
 			set { this.step = value; }

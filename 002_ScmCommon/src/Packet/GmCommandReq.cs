@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 6 sends a GM command. Command is a required string under parameter 10, and
                 // this class does not validate or restrict it.
-                return 6;
+                return (byte)RequestCode.GmCommand;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///コマンド
         ///GMコマンド
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)10, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)10, IsOptional = false)]
         public string Command { get; set; }
 
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -15,7 +16,7 @@ namespace Scm.Common.Packet
         {
             get
             {
-                return 6;
+                return (byte)ResponseCode.GmCommand;
             }
         }
 
@@ -26,7 +27,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// Required parameter under key 10 carrying the command's answer text.
         /// </summary>
-        [PacketParameter(Code = 10, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Text, IsOptional = false)]
         public string Text
         {
             get

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 namespace Scm.Common.Packet
 {
 	/// <summary>
@@ -16,7 +17,7 @@ namespace Scm.Common.Packet
 			}
 		}
 		private long playerId;
-		[PacketParameterAttribute(Code = 11)]
+		[PacketParameterAttribute(Code = (byte)ParameterCode.Id)]
 		public long PlayerId
 		{
 			get
@@ -29,7 +30,7 @@ namespace Scm.Common.Packet
 			}
 		}
 		private string playerName;
-		[PacketParameterAttribute(Code = 91)]
+		[PacketParameterAttribute(Code = (byte)ParameterCode.Name)]
 		public string PlayerName
 		{
 			get
@@ -42,7 +43,7 @@ namespace Scm.Common.Packet
 			}
 		}
 		private bool isLogin;
-		[PacketParameterAttribute(Code = 13)]
+		[PacketParameterAttribute(Code = (byte)ParameterCode.Boolean)]
 		public bool IsLogin
 		{
 			get
@@ -56,7 +57,7 @@ namespace Scm.Common.Packet
 		}
 		private int characterId;
 		/// <summary>
-		/// CharacterId and SkinId are marked as required keys, unlike the fields above.
+		/// All five keys are required; CharacterId and SkinId just say so explicitly.
 		/// </summary>
 		[PacketParameterAttribute(Code = 181, IsOptional = false)]
 		public int CharacterId
@@ -71,7 +72,7 @@ namespace Scm.Common.Packet
 			}
 		}
 		private int skinId;
-		[PacketParameterAttribute(Code = 199, IsOptional = false)]
+		[PacketParameterAttribute(Code = (byte)ParameterCode.SkinId, IsOptional = false)]
 		public int SkinId
 		{
 			get

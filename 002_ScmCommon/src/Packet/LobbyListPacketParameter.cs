@@ -43,7 +43,8 @@ namespace Scm.Common.Packet
         }
 
         /// <summary>
-        /// Unlike the other parameter types, this method and the dictionary constructor are public.
+        /// GetPacket and the dictionary constructor are public here, as in
+        /// PlayerCharacterPacketParameter.
         /// </summary>
         public Dictionary<byte, object> GetPacket()
         {

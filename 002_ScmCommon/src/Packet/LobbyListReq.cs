@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -10,20 +11,20 @@ namespace Scm.Common.Packet
     /// </summary>
     public class LobbyListReq : PacketBase
     {
-        public override byte Code { get { return 133; } }
+        public override byte Code { get { return (byte)RequestCode.LobbyList; } }
 
         #region Define operation parameter.
 
         /// <summary>
         /// The ID to be initially obtained information room.
         /// </summary>
-        [PacketParameter(Code = 11, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public Int32 StartId { set; get; }
 
         /// <summary>
         /// Number to retrieve
         /// </summary>
-        [PacketParameter(Code = 12, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
         public Int32 Count { set; get; }
 
         #endregion

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
                 // Code 9 identifies this packet on the wire; it must stay unique among request
                 // codes and match the server's handler, or logout requests are routed elsewhere.
                 // The packet carries no parameters.
-                return 9;
+                return (byte)RequestCode.Logout;
             }
         }
         /// <summary>

@@ -51,7 +51,7 @@ namespace Scm.Common.Packet
 		}
 		#endregion
 
-		#region Public static method
+		#region Internal method
 
 		/// <summary>
 		/// メールボックス情報のパケットのペイロードデータ作成

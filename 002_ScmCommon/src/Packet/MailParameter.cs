@@ -128,7 +128,7 @@ namespace Scm.Common.Packet
 		}
 		#endregion
 
-		#region Public static method
+		#region Internal method
 
 		/// <summary>
 		/// メール情報のパケットのペイロードデータ作成

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -22,7 +23,7 @@ namespace Scm.Common.Packet
                 // Code 182 covers every matching kind. Only the type byte (parameter 16) is
                 // required; BattleFieldId (11) and ScoreType (168) are optional and each applies
                 // only to certain types.
-                return 182;
+                return (byte)RequestCode.Matching;
             }
         }
 
@@ -34,7 +35,7 @@ namespace Scm.Common.Packet
         ///マッチングリクエスト種別
         ///マッチングリクエスト種別
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)16, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Type, IsOptional = false)]
         public byte _matchingRequestType { get; set; }
 
         /// <summary>
@@ -55,7 +56,7 @@ namespace Scm.Common.Packet
         ///戦場限定マッチングのオプション。
         ///指定の場合は、指定の戦場でのスコアの高い人戦場限定マッチング(要求する)を行う
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)true)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = true)]
         public int BattleFieldId { get; set; }
 
         /// <summary>
@@ -63,7 +64,7 @@ namespace Scm.Common.Packet
         ///最高スコアマッチング／最新スコアマッチングのオプション
         ///未指定の場合、攻略戦場のみを対象とする。
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)168, IsOptional = (bool)true)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)168, IsOptional = true)]
         public byte ScoreType { get; set; }
 
 

@@ -2,6 +2,7 @@ namespace Scm.Common.Packet
 {
     using Garnorex.Photon.Packet;
     using System.Collections.Generic;
+    using Scm.Common.PacketCode;
 
     /// <summary>
     /// Request with no parameters; only the packet code 225 identifies it.
@@ -10,7 +11,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 225; }
+            get { return (byte)RequestCode.OwnSocityInfo; }
         }
 
     	public OwnSocityInfoReq()

@@ -3,6 +3,7 @@ using Scm.Common.GameParameter;
 using Scm.Common.Packet;
 using System;
 using System.Collections.Generic;
+using Scm.Common.PacketCode;
 namespace Scm.Common.Packet
 {
     /// <summary>
@@ -12,10 +13,10 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 211; }
+            get { return (byte)EventCode.Reward; }
         }
         private Int32 mExp;
-        [PacketParameter(Code = (byte)130, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Exp, IsOptional = false)]
         public Int32 Exp { get { return mExp; } set { mExp = value; } }
         private Int32 mGold;
         [PacketParameter(Code = (byte)131, IsOptional = false)]
@@ -34,7 +35,7 @@ namespace Scm.Common.Packet
         /// and read back by GetCharacters.
         /// </summary>
         private Dictionary<byte, object>[] mParameters;
-        [PacketParameter(Code = (byte)20, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
         public Dictionary<byte, object>[] Parameters { get { return mParameters; } set { mParameters = value; } }
         public RewardEvent() { }
         public RewardEvent(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -72,10 +73,10 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 195; }
+            get { return (byte)EventCode.SideGaugePercent; }
         }
         private byte mTeamType;
-        [PacketParameter(Code = (byte)94, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.TeamType, IsOptional = false)]
         public byte _teamType { get { return mTeamType; } set { mTeamType = value; } }
         /// <summary>
         /// Casts without range checks, so an unknown byte from the wire becomes an undefined
@@ -93,10 +94,10 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 193; }
+            get { return (byte)EventCode.SkillGauge; }
         }
         private Int32 mGaugeValue;
-        [PacketParameter(Code = (byte)196, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.SkillGauge, IsOptional = false)]
         public Int32 GaugeValue { get { return mGaugeValue; } set { mGaugeValue = value; } }
         public SkillGaugeEvent() { }
         public SkillGaugeEvent(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -107,7 +108,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 212; }
+            get { return (byte)EventCode.StatusChanged; }
         }
         private Int32 mGold;
         [PacketParameterAttribute(Code = (byte)131, IsOptional = false)]
@@ -130,17 +131,17 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 181; }
+            get { return (byte)EventCode.TeamInvite; }
         }
         private String mPlayerName;
-        [PacketParameter(Code = (byte)91, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Name, IsOptional = false)]
         public String PlayerName { get { return mPlayerName; } set { mPlayerName = value; } }
         private Int64 mPlayerId;
         /// <summary>
         /// Key 11 holds a player id here; FriendReq uses the same key for TargetID and QuestReq for
         /// QuestId.
         /// </summary>
-        [PacketParameter(Code = (byte)11, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public Int64 PlayerId { get { return mPlayerId; } set { mPlayerId = value; } }
         private Int32 mCharacterId;
         [PacketParameter(Code = (byte)181, IsOptional = false)]
@@ -149,7 +150,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// Optional, so SkinId stays 0 when the sender leaves it out.
         /// </summary>
-        [PacketParameter(Code = (byte)199, IsOptional = true)]
+        [PacketParameter(Code = (byte)ParameterCode.SkinId, IsOptional = true)]
         public Int32 SkinId { get { return mSkinId; } set { mSkinId = value; } }
         private Int64 mTeamId;
         /// <summary>
@@ -170,7 +171,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 175; }
+            get { return (byte)EventCode.TeamMember; }
         }
         public enum EventType : byte
         {
@@ -183,7 +184,7 @@ namespace Scm.Common.Packet
             Logout = 7
         }
         private byte mEventType;
-        [PacketParameter(Code = (byte)16, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
         public byte _event { get { return mEventType; } set { mEventType = value; } }
         /// <summary>
         /// Casts the raw byte directly, so a value outside 1 to 7 gives an undefined EventType
@@ -248,7 +249,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 222; }
+            get { return (byte)RequestCode.GiftPackage; }
         }
         private String mGiftCode;
         [PacketParameter(Code = (byte)136, IsOptional = false)]
@@ -261,7 +262,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 70; }
+            get { return (byte)RequestCode.LoginBonusReward; }
         }
         public LoginBonusRewardReq() { }
         public LoginBonusRewardReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -271,7 +272,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 197; }
+            get { return (byte)RequestCode.BattleHistoryDetail; }
         }
         private Int64 mBattleID;
         [PacketParameterAttribute(Code=(byte)70, IsOptional=false)]
@@ -284,7 +285,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 196; }
+            get { return (byte)RequestCode.BattleHistory; }
         }
         public BattleHistoryReq() { }
         public BattleHistoryReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -297,10 +298,10 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 216; }
+            get { return (byte)RequestCode.ConfirmMove; }
         }
         private Int16[] mPosition;
-        [PacketParameter(Code = (byte)113, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.DestPos, IsOptional = false)]
         public Int16[] _position { get { return mPosition; } set { mPosition = value; } }
         public float[] Position
         {
@@ -331,8 +332,7 @@ namespace Scm.Common.Packet
         /// the dictionary constructor does not do this.
         /// </summary>
         public ConfirmMoveReq() { 
-            short[] temp = new short[3];
-            this._position = temp;
+            this._position = new short[3];
         }
         public ConfirmMoveReq(Dictionary<byte, object> parameters) : base(parameters) { }
     }
@@ -354,13 +354,13 @@ namespace Scm.Common.Packet
         public const int COMMAND_IGNORE_REQUEST = 6;
         public override byte Code
         {
-            get { return 205; }
+            get { return (byte)RequestCode.FriendReq; }
         }
         private Int32 mCommand;
-        [PacketParameter(Code = (byte)16, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
         public Int32 Command { get { return mCommand; } set { mCommand = value; } }
         private Int64 mTargetID;
-        [PacketParameter(Code = (byte)11, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public Int64 TargetID { get { return mTargetID; } set { mTargetID = value; } }
         public FriendReq() { }
         public FriendReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -411,10 +411,10 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 208; }
+            get { return (byte)RequestCode.SearchPlayer; }
         }
         private String mPlayerName;
-        [PacketParameter(Code = (byte)91, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Name, IsOptional = false)]
         public String PlayerName { get { return mPlayerName; } set { mPlayerName = value; } }
         public SearchPlayerReq() { }
         public SearchPlayerReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -426,7 +426,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 209; }
+            get { return (byte)RequestCode.DungeonList; }
         }
         public DungeonListReq() { }
         public DungeonListReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -439,13 +439,13 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 215; }
+            get { return (byte)RequestCode.MotionStatus; }
         }
         private bool mFinished;
         [PacketParameter(Code = (byte)118, IsOptional = false)]
         public bool Finished { get { return mFinished; } set { mFinished = value; } }
         private Int16[] mPosition;
-        [PacketParameter(Code = (byte)113, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.DestPos, IsOptional = false)]
         public Int16[] _position { get { return mPosition; } set { mPosition = value; } }
         public float[] Position
         {
@@ -462,7 +462,7 @@ namespace Scm.Common.Packet
             }
         }
         private Int16 mRotation;
-        [PacketParameter(Code = (byte)115, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Direction, IsOptional = false)]
         public Int16 _rotation { get { return mRotation; } set { mRotation = value; } }
         /// <summary>
         /// Rotation crosses the wire as a single rounded short, so precision is lost between set
@@ -479,8 +479,7 @@ namespace Scm.Common.Packet
         /// replacing it.
         /// </summary>
         public MotionStatusReq() { 
-            short[] temp = new short[3];
-            this._position = temp;
+            this._position = new short[3];
         }
         public MotionStatusReq(Dictionary<byte, object> parameters) : base(parameters) { }
     }
@@ -489,7 +488,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 204; }
+            get { return (byte)RequestCode.PlayerMiscInfo; }
         }
         private Int64 mPlayerId;
         [PacketParameter(Code = (byte)137, IsOptional = false)]
@@ -508,7 +507,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 224; }
+            get { return (byte)RequestCode.ShareReward; }
         }
         public ShareRewardReq() { }
         public ShareRewardReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -518,13 +517,13 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 223; }
+            get { return (byte)RequestCode.ObtainedAllCharacterAvatar; }
         }
         private Int32[] mAvatarIds;
         /// <summary>
         /// Key 20 also carries the reward character list in RewardEvent.
         /// </summary>
-        [PacketParameterAttribute(Code=(byte)20, IsOptional=false)]
+        [PacketParameterAttribute(Code=(byte)ParameterCode.Collection, IsOptional=false)]
         public Int32[] AvatarIds { get { return mAvatarIds; } set { mAvatarIds = value; } }
         public ObtainedCharacterAvatarAllReq() { }
         public ObtainedCharacterAvatarAllReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -535,7 +534,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 214; }
+            get { return (byte)RequestCode.GetCharacterWallpaperAll; }
         }
         private Int64 mCharacterUuid;
         [PacketParameterAttribute(Code=(byte)148, IsOptional=false)]
@@ -549,7 +548,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 200; }
+            get { return (byte)RequestCode.GetCharacterAvatarAll; }
         }
         private Int64 mCharacterUuid;
         [PacketParameterAttribute(Code=(byte)148, IsOptional=false)]
@@ -562,7 +561,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 201; }
+            get { return (byte)RequestCode.GetCharacterReplayVoiceAll; }
         }
         private Int64 mCharacterUuid;
         [PacketParameterAttribute(Code=(byte)148, IsOptional=false)]
@@ -576,7 +575,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 202; }
+            get { return (byte)RequestCode.GetCharacterStoryAll; }
         }
         private Int64 mCharacterUuid;
         [PacketParameterAttribute(Code=(byte)148, IsOptional=false)]
@@ -590,10 +589,10 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 218; }
+            get { return (byte)RequestCode.SetGuideStep; }
         }
         private Int32 mStep;
-        [PacketParameter(Code = (byte)12, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
         public Int32 Step { get { return mStep; } set { mStep = value; } }
         public SetGuideReq() { }
         public SetGuideReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -604,7 +603,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 217; }
+            get { return (byte)RequestCode.GetGuideStep; }
         }
         public GetGuideReq() { }
         public GetGuideReq(Dictionary<byte, object> parameters) : base(parameters) { }
@@ -615,14 +614,14 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 199; }
+            get { return (byte)RequestCode.SetCurrentAvatar; }
         }
         private Int64 mCharacterUuid;
         /// <summary>
         /// Sent under key 11, unlike the character info requests, which use key 148 for
         /// CharacterUuid.
         /// </summary>
-        [PacketParameter(Code = (byte)11, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public Int64 CharacterUuid { get { return mCharacterUuid; } set { mCharacterUuid = value; } }
         private Int32 mAvatarId;
         /// <summary>
@@ -641,7 +640,7 @@ namespace Scm.Common.Packet
     {
         public override byte Code
         {
-            get { return 213; }
+            get { return (byte)RequestCode.ProxyReq; }
         }
         /// <summary>
         /// Code of the packet wrapped in ActualPacket, so the receiver knows which type to rebuild
@@ -651,7 +650,7 @@ namespace Scm.Common.Packet
         [PacketParameter(Code = (byte)16, IsOptional = false)]
         public byte ActualCode { get { return mActualCode; } set { mActualCode = value; } }
         private Int32 mInFieldId;
-        [PacketParameter(Code = (byte)80, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.InFieldId, IsOptional = false)]
         public Int32 InFieldId { get { return mInFieldId; } set { mInFieldId = value; } }
         private Dictionary<byte, object> mActualPacket;
         /// <summary>
@@ -676,7 +675,7 @@ namespace Scm.Common.Packet
         public const int COMMAND_CONFIRM = 1;
         public override byte Code
         {
-            get { return 210; }
+            get { return (byte)RequestCode.Quest; }
         }
         private byte mQuestCategory;
         /// <summary>
@@ -689,13 +688,13 @@ namespace Scm.Common.Packet
         /// </summary>
         public QuestCategory QuestCategory { get { return (QuestCategory)(_questCategory); } set { _questCategory = (byte)value; } }
         private Int32 mCommand;
-        [PacketParameter(Code = (byte)16, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
         public Int32 Command { get { return mCommand; } set { mCommand = value; } }
         private Int32 mQuestId;
         /// <summary>
         /// Optional and 0 when absent; it is meant for commands that name one quest.
         /// </summary>
-        [PacketParameter(Code = (byte)11, IsOptional = true)]
+        [PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = true)]
         public Int32 QuestId { get { return mQuestId; } set { mQuestId = value; } }
         public QuestReq() { }
         public QuestReq(Dictionary<byte, object> parameters) : base(parameters) { }

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 149 requests every owned character in one call. It has no parameters, so
                 // the reply size depends only on what the player owns.
-                return 149;
+                return (byte)RequestCode.PlayerCharacterAll;
             }
         }
 

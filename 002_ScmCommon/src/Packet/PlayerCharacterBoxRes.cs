@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -15,7 +16,7 @@ namespace Scm.Common.Packet
         {
             get
             {
-                return 154;
+                return (byte)ResponseCode.PlayerCharacterStorage;
             }
         }
 
@@ -26,7 +27,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// Required parameter keys 17 and 126 must stay distinct within this packet.
         /// </summary>
-        [PacketParameter(Code = 17, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Capacity, IsOptional = false)]
         public int Capacity
         {
             get

@@ -48,11 +48,7 @@ namespace Scm.Common.Packet
         private const byte Code_Level = 28;
         private const byte Code_Exp = 29;
         private const byte Code_AvatarId = 31;
-        /// <summary>
-        /// Code_StartId is the key under which StarId is both written and read, so both sides must
-        /// use this same constant.
-        /// </summary>
-        private const byte Code_StartId = 32;
+        private const byte Code_StarId = 32;
         private const byte Code_RemainTime = 33;
         private const byte Code_TotalTime = 34;
 
@@ -261,7 +257,7 @@ namespace Scm.Common.Packet
             dictionary[Code_Level] = Level;
             dictionary[Code_Exp] = Exp;
             dictionary[Code_AvatarId] = AvatarId;
-            dictionary[Code_StartId] = StarId;
+            dictionary[Code_StarId] = StarId;
             dictionary[Code_RemainTime] = RemainTime;
             dictionary[Code_TotalTime] = TotalTime;
 
@@ -316,7 +312,7 @@ namespace Scm.Common.Packet
                 Level = Utility.TryGetValue<int>(parameters, Code_Level);
                 Exp = Utility.TryGetValue<int>(parameters, Code_Exp);
                 AvatarId = Utility.TryGetValue<int>(parameters, Code_AvatarId);
-                StarId = Utility.TryGetValue<int>(parameters, Code_StartId);
+                StarId = Utility.TryGetValue<int>(parameters, Code_StarId);
                 RemainTime = Utility.TryGetValue<long>(parameters, Code_RemainTime);
                 TotalTime = Utility.TryGetValue<int>(parameters, Code_TotalTime);
             }

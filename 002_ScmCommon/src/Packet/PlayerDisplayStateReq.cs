@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 157 identifies the display-state request. Both states travel as raw bytes
                 // under parameter codes 118 and 16, with no range check.
-                return 157;
+                return (byte)RequestCode.PlayerDisplayState;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///手動表示設定
         ///プレイヤー表示状態を設定する。
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)118, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)118, IsOptional = false)]
         public byte _manualState { get; set; }
 
         /// <summary>
@@ -52,7 +53,7 @@ namespace Scm.Common.Packet
         ///状態遷移設定
         ///プレイヤー表示状態を設定する。
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)16, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Type, IsOptional = false)]
         public byte _autoState { get; set; }
 
         /// <summary>

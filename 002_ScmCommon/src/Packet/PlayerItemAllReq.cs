@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 150 requests the full owned material list. It carries no parameters and
                 // must keep this code unique.
-                return 150;
+                return (byte)RequestCode.PlayerItemAll;
             }
         }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 namespace Scm.Common.Packet
 {
     /// <summary>
@@ -7,10 +8,10 @@ namespace Scm.Common.Packet
     /// </summary>
     public class PlayerItemBoxRes : PacketBase
     {
-        public override byte Code => 152;
+        public override byte Code => (byte)ResponseCode.PlayerItemBox;
 
         private int capacity;
-        [PacketParameter(Code = 17, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Capacity, IsOptional = false)]
         public int Capacity
         {
             get { return capacity; }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -29,7 +30,7 @@ namespace Scm.Common.Packet
 		/// このパケットのパケットコード
 		/// </summary>
 		public override byte Code {
-			get { return 204; }
+			get { return (byte)ResponseCode.PlayerMiscInfo; }
 		}
 		/// <summary>
 		/// Parameters List
@@ -42,7 +43,7 @@ namespace Scm.Common.Packet
 		/// <summary>
 		/// スコア
 		/// </summary>
-		[PacketParameter(Code = 142, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Score, IsOptional = false)]
 		public int Score {
 			get { return this.score; }
 			set { this.score = value; }
@@ -50,7 +51,7 @@ namespace Scm.Common.Packet
 		/// <summary>
 		/// スコア(Next)
 		/// </summary>
-		[PacketParameter(Code = 12, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
 		public int NextScore {
 			get { return this.nextScore; }
 			set { this.nextScore = value; }

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -20,7 +21,7 @@ namespace Scm.Common.Packet
                 // Code 162 requests a player's status. The player is named only by InFieldId, a
                 // short under parameter 80, which is the same parameter code the other in-field
                 // requests use.
-                return 162;
+                return (byte)RequestCode.PlayerStatus;
             }
         }
 
@@ -32,7 +33,7 @@ namespace Scm.Common.Packet
         ///インフィールドID
         ///プレイヤーのインフィールドID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)80, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.InFieldId, IsOptional = false)]
         public short InFieldId { get; set; }
 
 

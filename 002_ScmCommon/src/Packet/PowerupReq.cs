@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -20,7 +21,7 @@ namespace Scm.Common.Packet
                 // Code 97 identifies the power-up request. Parameter 11 holds the base character
                 // UUID and 18 the array of bait UUIDs; both are required, and the array may be
                 // empty or hold duplicates as far as this class checks.
-                return 97;
+                return (byte)RequestCode.Powerup;
             }
         }
 
@@ -33,7 +34,7 @@ namespace Scm.Common.Packet
         ///強化対象キャラクターのUUID
         ///サーバーで取得したプレイヤーキャラクタのUUIDを設定する。
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public long BasePlayerCharacterUuid { get; set; }
 
         /// <summary>
@@ -41,7 +42,7 @@ namespace Scm.Common.Packet
         ///餌のキャラクタのUUID
         ///サーバーで取得したプレイヤーキャラクタのUUIDを設定する。
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)18, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)18, IsOptional = false)]
         public long[] BaitPlayerCahracterUuids { get; set; }
 
 

@@ -17,8 +17,8 @@ namespace Scm.Common.Packet
         /// </summary>
         private const byte Code_Index = 0;
         private const byte Code_Result = 1;
-        private const byte Code_ItemMasterId = 2;
-        private const byte Code_Stack = 3;
+        private const byte Code_Stack = 2;
+        private const byte Code_ItemMasterId = 3;
 
         /// <summary>
         /// 添付アイテムが格納されている箇所を識別するインデックス
@@ -62,10 +62,8 @@ namespace Scm.Common.Packet
             Dictionary<byte, object> dict = new Dictionary<byte, object>();
             dict[Code_Index] = Index;
             dict[Code_Result] = ReceivePresentMailItemResult;
-            // The reading constructor uses the same key for each property as this method, so a
-            // round trip restores ItemMasterId and Stack unchanged.
-            dict[Code_Stack] = ItemMasterId;
-            dict[Code_ItemMasterId] = Stack;
+            dict[Code_ItemMasterId] = ItemMasterId;
+            dict[Code_Stack] = Stack;
 
             return dict;
         }
@@ -82,8 +80,8 @@ namespace Scm.Common.Packet
             {
                 Index = (int)parameters[Code_Index];
                 ReceivePresentMailItemResult = (GameParameter.ReceivePresentMailItemResult)parameters[Code_Result];
-                ItemMasterId = (int)parameters[Code_Stack];
-                Stack = (int)parameters[Code_ItemMasterId];
+                ItemMasterId = (int)parameters[Code_ItemMasterId];
+                Stack = (int)parameters[Code_Stack];
             }
             catch (Exception e)
             {

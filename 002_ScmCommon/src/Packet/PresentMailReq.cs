@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -10,7 +11,7 @@ namespace Scm.Common.Packet
         /// Operation code 84 is the only thing that separates this request from AdminMailReq, whose
         /// parameters and codes match.
         /// </summary>
-        public override byte Code { get { return 84; } }
+        public override byte Code { get { return (byte)RequestCode.PresentMail; } }
 
         #region Define operation parameter.
 
@@ -23,13 +24,13 @@ namespace Scm.Common.Packet
         /// <summary>
         /// Number to retrieve
         /// </summary>
-        [PacketParameter(Code = 12, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
         public Int32 Count { set; get; }
 
         /// <summary>
         /// The flag including deleted emails
         /// </summary>
-        [PacketParameter(Code = 13, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Boolean, IsOptional = false)]
         public Boolean Deleted { set; get; }
 
         #endregion

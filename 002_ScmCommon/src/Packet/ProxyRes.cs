@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
 		/// このパケットのパケットコード
 		/// </summary>
 		public override byte Code {
-			get { return 213; }
+			get { return (byte)ResponseCode.ProxyReq; }
 		}
 		/// <summary>
 		/// プロキシ実行対象となるリクエストのコード

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -16,12 +17,12 @@ namespace Scm.Common.Packet
 		/// このパケットのパケットコード
 		/// </summary>
 		public override byte Code {
-			get { return 210; }
+			get { return (byte)ResponseCode.Quest; }
 		}
 		/// <summary>
 		/// クエスト情報
 		/// </summary>
-		[PacketParameter(Code = 20, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters {
 			get { return this.parameters; }
 			set { this.parameters = value; }
@@ -29,7 +30,7 @@ namespace Scm.Common.Packet
 		/// <summary>
 		/// １クエストが達成したときに発生するスピーカーイベント
 		/// </summary>
-		[PacketParameter(Code = 185, IsOptional = true)]
+		[PacketParameter(Code = (byte)ParameterCode.Reward, IsOptional = true)]
 		public Dictionary<byte, object> RewardEvent {
 			get { return this.rewardEvent; }
 			set { this.rewardEvent = value; }

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 136 requests a ranking. The ID travels under parameter 168 and the period
                 // type as a raw byte under 183; both are required.
-                return 136;
+                return (byte)RequestCode.Ranking;
             }
         }
 
@@ -31,14 +32,14 @@ namespace Scm.Common.Packet
         ///ランキングID
         ///ランキングId
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)168, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)168, IsOptional = false)]
         public int RankingId { get; set; }
 
         /// <summary>
         ///ランキング期間種別
         ///ランキング期間種別
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)183, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.RankPeriodType, IsOptional = false)]
         public byte _rankingPeriodType { get; set; }
 
         /// <summary>

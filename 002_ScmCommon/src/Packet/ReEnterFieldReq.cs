@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 142 asks to return to the field. It has no parameters, so the server must
                 // work out from its own state which field to use.
-                return 142;
+                return (byte)RequestCode.ReEnterField;
             }
         }
 

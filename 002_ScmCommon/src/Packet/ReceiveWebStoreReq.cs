@@ -1,6 +1,7 @@
 namespace Scm.Common.Packet
 {
 	using System.Collections.Generic;
+	using Scm.Common.PacketCode;
 
 	/// <summary>
 	/// Request with no parameters; only code 192 identifies it.
@@ -9,7 +10,7 @@ namespace Scm.Common.Packet
 	{
 		public override byte Code
 		{
-			get { return 192; }
+			get { return (byte)RequestCode.ReceiveWebStore; }
 		}
 
 		public ReceiveWebStoreReq()

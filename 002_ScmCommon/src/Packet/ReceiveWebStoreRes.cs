@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -15,12 +16,12 @@ namespace Scm.Common.Packet
 		/// </summary>
 		public override byte Code {
 			// Result is true when the benefit was received.
-			get { return 192; }
+			get { return (byte)ResponseCode.ReceiveWebStore; }
 		}
 		/// <summary>
 		/// リザルト(true:成功)
 		/// </summary>
-		[PacketParameter(Code = 126, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Result, IsOptional = false)]
 		public bool Result {
 			get { return this.result; }
 			set { this.result = value; }

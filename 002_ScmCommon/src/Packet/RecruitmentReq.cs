@@ -2,6 +2,7 @@ namespace Scm.Common.Packet
 {
     using System.Collections.Generic;
     using Garnorex.Photon.Packet;
+    using Scm.Common.PacketCode;
 
     /// <summary>
     /// It requests a publication or unpublication of message in a recruitment board. (Client into Server)
@@ -25,7 +26,7 @@ namespace Scm.Common.Packet
         {
             get
             {
-                return 221;
+                return (byte)RequestCode.Recruitment;
             }
         }
 
@@ -34,7 +35,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// Get or set command. It's should be PUBLISH or UNPUBLISH.
         /// </summary>
-        [PacketParameter(Code = 16, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
         public int Command
         {
             get { return m_command; }
@@ -48,7 +49,7 @@ namespace Scm.Common.Packet
         /// <summary>
         /// Get or set text
         /// </summary>
-        [PacketParameter(Code = 10, IsOptional = true)]
+        [PacketParameter(Code = (byte)ParameterCode.Text, IsOptional = true)]
         public string Text
         {
             get { return m_text; }

@@ -2,6 +2,7 @@ namespace Scm.Common.Packet
 {
 	using Garnorex.Photon.Packet;
 	using System.Collections.Generic;
+	using Scm.Common.PacketCode;
 
 	/// <summary>
 	/// Request to reset a deck character's life; both parameters are required, so each must be set
@@ -9,10 +10,10 @@ namespace Scm.Common.Packet
 	/// </summary>
 	public class ResetDeckCharaLifeReq : PacketBase
 	{
-		public override byte Code { get { return 226; } }
+		public override byte Code { get { return (byte)RequestCode.ResetDeckCharaLife; } }
 
 		private int index;
-		[PacketParameter(Code = 12, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
 		public int Index
 		{
 			get { return index; }
@@ -23,7 +24,7 @@ namespace Scm.Common.Packet
 		/// <summary>
 		/// Parameter code 80 carries a short, so values outside the short range cannot be sent.
 		/// </summary>
-		[PacketParameter(Code = 80, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.InFieldId, IsOptional = false)]
 		public short InFieldId
 		{
 			get { return inFieldId; }

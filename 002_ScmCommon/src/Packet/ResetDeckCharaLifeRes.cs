@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -20,12 +21,12 @@ namespace Scm.Common.Packet
 		/// このパケットのパケットコード
 		/// </summary>
 		public override byte Code {
-			get { return 226; }
+			get { return (byte)ResponseCode.ResetDeckCharaLife; }
 		}
 		/// <summary>
 		/// 所属ゲーム陣営
 		/// </summary>
-		[PacketParameter(Code = 12, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
 		public int Index {
 			get { return this.index; }
 			set { this.index = value; }
@@ -33,7 +34,7 @@ namespace Scm.Common.Packet
 		/// <summary>
 		/// ゲーム内ID（戦場でのID)
 		/// </summary>
-		[PacketParameter(Code = 80, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.InFieldId, IsOptional = false)]
 		public short InFieldId {
 			get { return this.inFieldId; }
 			set { this.inFieldId = value; }
@@ -41,7 +42,7 @@ namespace Scm.Common.Packet
 		/// <summary>
 		/// リザルト
 		/// </summary>
-		[PacketParameter(Code = 126, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Result, IsOptional = false)]
 		public bool Result {
 			get { return this.result; }
 			set { this.result = value; }

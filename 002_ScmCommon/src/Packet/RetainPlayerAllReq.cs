@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 146 is the bulk form of the retain request. It has no parameters, unlike
                 // code 145, which names one player.
-                return 146;
+                return (byte)RequestCode.RetainPlayerAll;
             }
         }
 

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 145 retains a single player, named by a required long PlayerId under
                 // parameter 11 that was obtained from the server.
-                return 145;
+                return (byte)RequestCode.RetainPlayer;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///プレイヤID
         ///サーバーで取得したプレイヤのIDを設定する。
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public long PlayerId { get; set; }
 
 

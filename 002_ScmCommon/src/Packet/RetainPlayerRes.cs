@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 namespace Scm.Common.Packet
 {
     /// <summary>
@@ -8,24 +9,24 @@ namespace Scm.Common.Packet
     /// </summary>
     public class RetainPlayerRes : PacketBase
     {
-        public override byte Code => 145;
+        public override byte Code => (byte)ResponseCode.RetainPlayer;
 
         private long playerId;
-        [PacketParameter(Code = 11, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public long PlayerId
         {
             get { return playerId; }
             set { playerId = value; }
         }
         private string name;
-        [PacketParameter(Code = 91, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Name, IsOptional = false)]
         public string Name
         {
             get { return name; }
             set { name = value; }
         }
         private long playTime;
-        [PacketParameter(Code = 127, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Time, IsOptional = false)]
         public long PlayTime
         {
             get { return playTime; }

@@ -8,12 +8,8 @@ namespace Scm.Common.Packet
     public class RewardBattleResultParameter
     {
         // syncVars
-        private const byte Code_ItemMasterId = 0;  //アイテムマスタID
-        /// <summary>
-        /// Both codes must stay distinct. The writer and the reader must put each property under
-        /// the same key, or the round trip mixes the item ID and the count.
-        /// </summary>
-        private const byte Code_Stack = 1;         //スタック数
+        private const byte Code_Stack = 0;         //スタック数
+        private const byte Code_ItemMasterId = 1;  //アイテムマスタID
         
         private int itemMasterId;
         private int stack;
@@ -65,10 +61,8 @@ namespace Scm.Common.Packet
         internal Dictionary<byte, object> GetPacket()
         {
             Dictionary<byte, object> packet = new Dictionary<byte, object>();
-            // The key used for each property here must be the one the reading constructor uses for
-            // that property. Editing only one side swaps the two values.
-            packet[Code_Stack] = this.ItemMasterId;
-            packet[Code_ItemMasterId] = this.Stack;
+            packet[Code_ItemMasterId] = this.ItemMasterId;
+            packet[Code_Stack] = this.Stack;
             return packet;
         }
 
@@ -83,8 +77,8 @@ namespace Scm.Common.Packet
                 // A missing key or a value not boxed as int throws. If the first read fails, both
                 // fields stay 0. If only the second fails, the item ID is kept and the count stays
                 // 0.
-                this.ItemMasterId = (int)parameters[Code_Stack];
-                this.Stack = (int)parameters[Code_ItemMasterId];
+                this.ItemMasterId = (int)parameters[Code_ItemMasterId];
+                this.Stack = (int)parameters[Code_Stack];
             }
             // Photon通信エラー対策
             catch

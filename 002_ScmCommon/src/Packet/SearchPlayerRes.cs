@@ -1,17 +1,18 @@
 namespace Scm.Common.Packet
 {
 	using System.Collections.Generic;
+	using Scm.Common.PacketCode;
 
 	// プレイヤーIDでプレイヤー検索
 	public class SearchPlayerRes : Garnorex.Photon.Packet.PacketBase
 	{
 		public override byte Code
 		{
-			get { return 208; }
+			get { return (byte)ResponseCode.SearchPlayer; }
 		}
 
 		private Dictionary<byte, object>[] parameters;
-		[Garnorex.Photon.Packet.PacketParameter(Code = 20, IsOptional = false)]
+		[Garnorex.Photon.Packet.PacketParameter(Code = (byte)ParameterCode.Collection, IsOptional = false)]
 		public Dictionary<byte, object>[] Parameters
 		{
 			get { return parameters; }

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 169 selects a deck. DeckId under parameter 11 starts at 1, so 0 is not a
                 // valid deck here; nothing in this class enforces that.
-                return 169;
+                return (byte)RequestCode.SelectCharacterDeck;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///デッキID
         ///１から始まるデッキIDを設定する
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public int DeckId { get; set; }
 
 

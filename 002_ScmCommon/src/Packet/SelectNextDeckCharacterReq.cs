@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -20,7 +21,7 @@ namespace Scm.Common.Packet
                 // Code 170 swaps to the next deck character. Index (parameter 12) picks the
                 // follow-up slot and InFieldId (parameter 80) the player in the field; both are
                 // required.
-                return 170;
+                return (byte)RequestCode.SelectCharacter;
             }
         }
 
@@ -32,14 +33,14 @@ namespace Scm.Common.Packet
         ///デッキキャラクター後続キャラクターインデックス
         ///デッキキャラクター後続キャラクターIndex
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)12, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Number, IsOptional = false)]
         public int Index { get; set; }
 
         /// <summary>
         ///インフィールドID
         ///インフィールドID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)80, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.InFieldId, IsOptional = false)]
         public short InFieldId { get; set; }
 
 

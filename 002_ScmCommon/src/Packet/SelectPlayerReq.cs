@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 147 selects a player and enters the field. PlayerId is a required long
                 // under parameter 11, taken from the server.
-                return 147;
+                return (byte)RequestCode.SelectPlayer;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///プレイヤーID
         ///サーバーで取得したプレイヤーのIDを設定する。
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public long PlayerId { get; set; }
 
 

@@ -3,6 +3,7 @@ namespace Scm.Common.Packet
 	using Garnorex.Photon.Packet;
 	using Scm.Common.GameParameter;
 	using System.Collections.Generic;
+	using Scm.Common.PacketCode;
 
 	public class ServerMappingReq : PacketBase
 	{
@@ -10,7 +11,7 @@ namespace Scm.Common.Packet
 		{
 			get
 			{
-				return 219;
+				return (byte)RequestCode.ServerMapping;
 			}
 		}
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
 		/// from EnvironmentType.
 		/// </summary>
 		private byte environment;
-		[PacketParameter(Code = 16, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
 		public byte _environment
 		{
 			get

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -18,7 +19,7 @@ namespace Scm.Common.Packet
             get
             {
                 // Code 141 requests the server status. It carries no parameters.
-                return 141;
+                return (byte)RequestCode.ServerStatus;
             }
         }
 

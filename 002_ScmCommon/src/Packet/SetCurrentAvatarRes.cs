@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -15,12 +16,12 @@ namespace Scm.Common.Packet
 		/// </summary>
 		public override byte Code {
 			// This response carries only the success flag, not the avatar that was set.
-			get { return 199; }
+			get { return (byte)ResponseCode.SetCurrentAvatar; }
 		}
 		/// <summary>
 		/// リザルト
 		/// </summary>
-		[PacketParameter(Code = 126, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Result, IsOptional = false)]
 		public bool Result {
 			get { return this.result; }
 			set { this.result = value; }

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -20,7 +21,7 @@ namespace Scm.Common.Packet
                 // Code 107 keys this packet on both ends. Parameter 11 is the character UUID and
                 // 13 the lock flag; both are required, so a restored packet missing either cannot
                 // be read as a valid lock request.
-                return 107;
+                return (byte)RequestCode.SetLockPlayerCharacter;
             }
         }
 
@@ -32,7 +33,7 @@ namespace Scm.Common.Packet
         ///対象キャラクタID
         ///ロック対象のキャラクタのUUID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public long PlayerCharacterUuid { get; set; }
 
         /// <summary>
@@ -40,7 +41,7 @@ namespace Scm.Common.Packet
         ///true ： ロック設定する
         ///false： ロック解除する
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)13, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Boolean, IsOptional = false)]
         public bool LockFlag { get; set; }
 
 

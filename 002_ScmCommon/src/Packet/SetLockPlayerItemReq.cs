@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -20,7 +21,7 @@ namespace Scm.Common.Packet
                 // Code 108 keys the item lock request. Unlike the character lock, the target is an
                 // int item master ID under parameter 11, not a long UUID; the lock flag reuses
                 // parameter 13.
-                return 108;
+                return (byte)RequestCode.SetLockPlayerItem;
             }
         }
 
@@ -32,7 +33,7 @@ namespace Scm.Common.Packet
         ///対象アイテムマスタID
         ///ロック対象のアイテムマスタID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public int ItemMasterId { get; set; }
 
         /// <summary>
@@ -40,7 +41,7 @@ namespace Scm.Common.Packet
         ///true ： ロック設定する
         ///false： ロック解除する
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)13, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Boolean, IsOptional = false)]
         public bool LockFlag { get; set; }
 
 

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -20,7 +21,7 @@ namespace Scm.Common.Packet
                 // Code 188 identifies the request to clear every New flag at once. It has no
                 // parameters, so the server must treat it as applying to all of the player's
                 // items.
-                return 188;
+                return (byte)RequestCode.SetPlayerItemNewFlagAll;
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -16,16 +17,16 @@ namespace Scm.Common.Packet
             get { return (byte)PacketCode.ResponseCode.SetPowerupSlot; }
         }
 
-        [PacketParameter(Code = 126, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Result, IsOptional = false)]
         public bool Result { get; set; }
 
-        [PacketParameter(Code = 131, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Money, IsOptional = false)]
         public int Money { get; set; }
 
-        [PacketParameter(Code = 188, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Price, IsOptional = false)]
         public int Price { get; set; }
 
-        [PacketParameter(Code = 12, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
         public int AddOnCharge { get; set; }
 
         /// <summary>
@@ -43,7 +44,7 @@ namespace Scm.Common.Packet
         [Obsolete]
         public int BonusExtra { get; set; }
 
-        [PacketParameter(Code = 181, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.PlayerCharacter, IsOptional = false)]
         public Dictionary<byte, object> Parameter { get; set; }
 
         public SetPowerupSlotRes() {}

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 158 sets the symbol character. Only the character UUID under parameter 11
                 // is sent, as a required long, although the summary also mentions decorations.
-                return 158;
+                return (byte)RequestCode.SetSymbolPlayerCharacter;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///シンボルキャラクターID
         ///シンボルキャラクターのUUID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public long SymbolPlayerCharacterUuid { get; set; }
 
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -16,12 +17,12 @@ namespace Scm.Common.Packet
 		public override byte Code {
 			// Result uses parameter key 126, the same key as the other result flags in these
 			// responses.
-			get { return 224; }
+			get { return (byte)ResponseCode.ShareReward; }
 		}
 		/// <summary>
 		/// リザルト
 		/// </summary>
-		[PacketParameter(Code = 126, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Result, IsOptional = false)]
 		public bool Result {
 			get { return this.result; }
 			set { this.result = value; }

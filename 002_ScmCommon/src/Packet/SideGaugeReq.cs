@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -18,7 +19,7 @@ namespace Scm.Common.Packet
             get
             {
                 // Code 183 requests side gauge information. It carries no parameters.
-                return 183;
+                return (byte)RequestCode.SideGauge;
             }
         }
 

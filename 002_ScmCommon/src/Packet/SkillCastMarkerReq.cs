@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 143 reports a placed skill marker. Parameters 11, 111 and 115 carry the ID,
                 // the position as short[] and the rotation as short.
-                return 143;
+                return (byte)RequestCode.SkillCastMarker;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///スキル陣ID
         ///スキル陣ID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
         public int SkillCastMarkerId { get; set; }
 
         /// <summary>
@@ -41,7 +42,7 @@ namespace Scm.Common.Packet
         ///相対座標では、小数点3位で四捨五入して、小数点2位までの有効値を送信する。
         ///-327.66f～327.67fの範囲で、Clampする
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)111, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.StartPos, IsOptional = false)]
         public short[] _position { get; set; }
 
         /// <summary>
@@ -78,7 +79,7 @@ namespace Scm.Common.Packet
         ///クォータニオンを使い、CoordinateRotationで通信できるよう、クォータニオンを軸と角度の配列に変換し、
         ///角度を-327.67f～327.66f、震度100倍、Clamp済みのshortにして送信する。
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)115, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Direction, IsOptional = false)]
         public short _rotation { get; set; }
 
         /// <summary>
@@ -113,8 +114,7 @@ namespace Scm.Common.Packet
         {
             // Allocates the three axes so the Position setter has a target. The dictionary
             // constructor does not do this, so there the array comes only from the packet.
-            var tmp0 = new short[3];
-            _position = tmp0;
+            _position = new short[3];
         }
 
         /// <summary>

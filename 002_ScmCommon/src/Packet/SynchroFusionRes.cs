@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
         /// Raw wire byte for the outcome; key 126 is the result key shared by all these replies,
         /// but here it is a byte, not a bool.
         /// </summary>
-        [PacketParameter(Code = 126, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Result, IsOptional = false)]
         public byte _powerupResult { get; set; }
         /// <summary>
         /// Typed view over _powerupResult; the enum must fit in a byte or the cast truncates.
@@ -29,13 +30,13 @@ namespace Scm.Common.Packet
             set { _powerupResult = (byte)value; }
         }
 
-        [PacketParameter(Code = 131, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Money, IsOptional = false)]
         public int Money { get; set; }
 
-        [PacketParameter(Code = 188, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Price, IsOptional = false)]
         public int Price { get; set; }
 
-        [PacketParameter(Code = 12, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.Number, IsOptional = false)]
         public int AddOnCharge { get; set; }
 
         /// <summary>
@@ -53,7 +54,7 @@ namespace Scm.Common.Packet
         [Obsolete]
         public int SynchroDefense { get; set; }
 
-        [PacketParameter(Code = 181, IsOptional = false)]
+        [PacketParameter(Code = (byte)ParameterCode.PlayerCharacter, IsOptional = false)]
         public Dictionary<byte, object> Parameter { get; set; }
 
         public SynchroFusionRes() {}

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 165 requests all target markers. It has no parameters, unlike 164, which
                 // names one target.
-                return 165;
+                return (byte)RequestCode.TargetMarkerAll;
             }
         }
 

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 164 sets one target marker. The target is InFieldId under parameter 80 and
                 // the action is a raw byte under 16; both are required.
-                return 164;
+                return (byte)RequestCode.TargetMarker;
             }
         }
 
@@ -31,14 +32,14 @@ namespace Scm.Common.Packet
         ///対象インフィールドID
         ///指定したプレイヤーのインフィールドID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)80, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.InFieldId, IsOptional = false)]
         public short InFieldId { get; set; }
 
         /// <summary>
         ///ターゲットマーカー動作種別
         ///ターゲットマーカー動作種別
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)16, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.Type, IsOptional = false)]
         public byte _targetMarkerActionType { get; set; }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 namespace Scm.Common.Packet
 {
 	/// <summary>
@@ -13,7 +14,7 @@ namespace Scm.Common.Packet
 		{
 			get
 			{
-				return 174;
+				return (byte)EventCode.TeamInfo;
 			}
 		}
 		private Dictionary<byte, object> teamInfo;
@@ -79,11 +80,10 @@ namespace Scm.Common.Packet
 			var list = new List<GroupMemberParameter>();
 			try
 			{
-				Dictionary<byte, object>[] array = Parameters_MemberInfo;
-				for (int i = 0; i < array.Length; i++)
+				Dictionary<byte, object>[] members = Parameters_MemberInfo;
+				for (int i = 0; i < members.Length; i++)
 				{
-					Dictionary<byte, object> parameters = array[i];
-					list.Add(new GroupMemberParameter(parameters));
+					list.Add(new GroupMemberParameter(members[i]));
 				}
 			}
 			catch (Exception ex)

@@ -2,6 +2,7 @@ namespace Scm.Common.Packet
 {
 	using Garnorex.Photon.Packet;
 	using System.Collections.Generic;
+	using Scm.Common.PacketCode;
 
 	public class TeamInviteAckReq : PacketBase
 	{
@@ -18,7 +19,7 @@ namespace Scm.Common.Packet
 
 		public override byte Code
 		{
-			get { return 206; }
+			get { return (byte)RequestCode.TeamInviteAck; }
 		}
 
 		private long teamId;
@@ -34,7 +35,7 @@ namespace Scm.Common.Packet
 		/// casts without a range check.
 		/// </summary>
 		private byte operation;
-		[PacketParameter(Code = 16, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
 		public byte _operation
 		{
 			get

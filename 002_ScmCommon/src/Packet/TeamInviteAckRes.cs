@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 namespace Scm.Common.Packet
 {
@@ -13,7 +14,7 @@ namespace Scm.Common.Packet
 		/// </summary>
 		public override byte Code {
 			// This response has no fields; the code itself signals acceptance.
-			get { return 206; }
+			get { return (byte)ResponseCode.TeamInviteAck; }
 		}
 
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 namespace Scm.Common.Packet
 {
 	/// <summary>
@@ -11,11 +12,11 @@ namespace Scm.Common.Packet
 		{
 			get
 			{
-				return 181;
+				return (byte)RequestCode.TeamInvite;
 			}
 		}
 		private long[] playerIds;
-		[PacketParameterAttribute(Code = 11, IsOptional = false)]
+		[PacketParameterAttribute(Code = (byte)ParameterCode.Id, IsOptional = false)]
 		public long[] PlayerIds
 		{
 			get

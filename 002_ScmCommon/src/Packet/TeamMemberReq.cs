@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 namespace Scm.Common.Packet
 {
 	/// <summary>
@@ -11,11 +12,11 @@ namespace Scm.Common.Packet
 		{
 			get
 			{
-				return 175;
+				return (byte)RequestCode.TeamMember;
 			}
 		}
 		private long teamId;
-		[PacketParameterAttribute(Code = 11)]
+		[PacketParameterAttribute(Code = (byte)ParameterCode.Id)]
 		public long TeamId
 		{
 			get

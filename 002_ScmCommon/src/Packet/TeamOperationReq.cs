@@ -2,6 +2,7 @@ namespace Scm.Common.Packet
 {
 	using Garnorex.Photon.Packet;
 	using System.Collections.Generic;
+	using Scm.Common.PacketCode;
 
 	/// <summary>
 	/// Team action request; PlayerId is optional, while the operation is always required.
@@ -20,11 +21,11 @@ namespace Scm.Common.Packet
 
 		public override byte Code
 		{
-			get { return 207; }
+			get { return (byte)RequestCode.TeamOperation; }
 		}
 
 		private byte operation;
-		[PacketParameter(Code = 16, IsOptional = false)]
+		[PacketParameter(Code = (byte)ParameterCode.Type, IsOptional = false)]
 		public byte _operation
 		{
 			get

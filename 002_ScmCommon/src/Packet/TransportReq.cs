@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 173 moves the player to another player's location. The destination player
                 // is named by InFieldId, a required short under parameter 80.
-                return 173;
+                return (byte)RequestCode.Transport;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///インフィールドID
         ///指定したプレイヤーのインフィールドID
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)80, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)ParameterCode.InFieldId, IsOptional = false)]
         public short InFieldId { get; set; }
 
 

@@ -1,4 +1,5 @@
 using Garnorex.Photon.Packet;
+using Scm.Common.PacketCode;
 
 
 
@@ -19,7 +20,7 @@ namespace Scm.Common.Packet
             {
                 // Code 151 uses an item. Index under parameter 11 is a position in an item master
                 // ID array, not an item ID itself.
-                return 151;
+                return (byte)RequestCode.UsePlayerItem;
             }
         }
 
@@ -31,7 +32,7 @@ namespace Scm.Common.Packet
         ///アイテムマスタID候補No
         ///アイテムマスタIDが指定アレイ型の配置場所
         ///</summary>
-        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = (bool)false)]
+        [Garnorex.Photon.Packet.PacketParameterAttribute(Code = (byte)11, IsOptional = false)]
         public int Index { get; set; }
 
 
